@@ -33,11 +33,17 @@ namespace Free_Screenshot_Tool
             }
 
             /// <summary>
-            /// Left empty, so no main form is set here and the AfterMainFormCloses shutdown applies
-            /// only once a main form is assigned.
+            /// The hidden tray form is the main form, so the AfterMainFormCloses shutdown applies when
+            /// it closes.
             /// </summary>
             protected override void OnCreateMainForm()
             {
+                MainForm = new TrayForm();
+            }
+
+            protected override void OnCreateSplashScreen()
+            {
+                SplashScreen = new StartUp();
             }
 
             protected void SIApp_StartupNextInstance(object sender, Microsoft.VisualBasic.ApplicationServices.StartupNextInstanceEventArgs eventArgs)

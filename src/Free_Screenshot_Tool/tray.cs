@@ -154,6 +154,23 @@ namespace Free_Screenshot_Tool
 	            OnNewSnipEvent = (TrayForm.NewSnip)Delegate.Remove(OnNewSnipEvent, value);
 	        }
 	    }
+
+	    // Raised from any thread (a later launch); the handlers run on frm's UI thread.
+	    public static void HandleAction()
+	    {
+	        new Thread(ThreadSafe).Start();
+	    }
+
+	    static void ThreadSafe()
+	    {
+	        if (frm != null)
+	        {
+	            if (frm.InvokeRequired)
+	                frm.Invoke(new TrayForm.NewSnip(ThreadSafe));
+	            else
+	                OnNewSnipEvent?.Invoke();
+	        }
+	    }
 	}
 
 	public static class ProcessNewStatus
@@ -171,6 +188,22 @@ namespace Free_Screenshot_Tool
 	        remove
 	        {
 	            OnNewStatusEvent = (TrayForm.NewStatus)Delegate.Remove(OnNewStatusEvent, value);
+	        }
+	    }
+
+	    public static void HandleAction(string status, object data)
+	    {
+	        new Thread(() => ThreadSafe(status, data)).Start();
+	    }
+
+	    static void ThreadSafe(string status, object data)
+	    {
+	        if (frm != null)
+	        {
+	            if (frm.InvokeRequired)
+	                frm.Invoke(new TrayForm.NewStatus(ThreadSafe), status, data);
+	            else
+	                OnNewStatusEvent?.Invoke(status, data);
 	        }
 	    }
 	}

@@ -1,0 +1,58 @@
+// Stand-in for the GlobalHotKey package (system-wide hotkeys through the Windows RegisterHotKey call),
+// which no registry here serves. Nothing is registered with an operating system here: the manager keeps
+// the combinations registered with it, and a key press handed to it that matches one raises KeyPressed.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace GlobalHotKey
+{
+    public class HotKey
+    {
+        public HotKey(Keys key, Keys modifiers)
+        {
+            Key = key;
+            Modifiers = modifiers;
+        }
+
+        public Keys Key { get; private set; }
+
+        public Keys Modifiers { get; private set; }
+    }
+
+    public class KeyPressedEventArgs : EventArgs
+    {
+        public KeyPressedEventArgs(HotKey hotKey)
+        {
+            HotKey = hotKey;
+        }
+
+        public HotKey HotKey { get; private set; }
+    }
+
+    public class HotKeyManager
+    {
+        private readonly List<HotKey> hotKeys = new List<HotKey>();
+
+        public event EventHandler<KeyPressedEventArgs> KeyPressed;
+
+        /// <summary>Registers a key with its modifier keys (Control, Shift, Alt).</summary>
+        public HotKey Register(Keys key, Keys modifiers)
+        {
+            HotKey hotKey = new HotKey(key, modifiers);
+            hotKeys.Add(hotKey);
+            return hotKey;
+        }
+
+        /// <summary>
+        /// A key press, as the operating system would report it: raises KeyPressed when the
+        /// combination is registered.
+        /// </summary>
+        public void Press(Keys key, Keys modifiers)
+        {
+            HotKey hotKey = hotKeys.Find(h => h.Key == key && h.Modifiers == modifiers);
+            if (hotKey != null)
+                KeyPressed?.Invoke(this, new KeyPressedEventArgs(hotKey));
+        }
+    }
+}
