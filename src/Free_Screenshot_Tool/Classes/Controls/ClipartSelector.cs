@@ -245,7 +245,7 @@ namespace Free_Screenshot_Tool.Classes.Controls
                 }
                 else
                 {
-                    currentFolder = three + @"\" + types.Text;
+                    currentFolder = System.IO.Path.Combine(three, types.Text);
                 }
                 // Only the chosen folder is searched, not its subfolders. A missing folder throws
                 // out of this handler.
