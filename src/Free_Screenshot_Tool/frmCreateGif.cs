@@ -168,7 +168,7 @@ namespace Free_Screenshot_Tool
             try
             {
                 string giffile;
-                GifOptions options = new GifOptions { Transform = new GifTransformOptions { Width = 1280 } , FrameDelay = new System.TimeSpan(0,0,0,0,this.gifFrameDelay)};
+                GifOptions options = new GifOptions { Transform = new GifTransformOptions { Width = 1280 } , FrameDelay = new System.TimeSpan(0,0,0,0,this.gifFrameDelay), Loop = this.gifLoop };
 
                 var list = new List<Image<Rgba32>>();
 

@@ -10,7 +10,7 @@ namespace Free_Screenshot_Tool.Properties
 
         [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("Screenshot_{date}_{random}")]
         public string Suffix { get { return (string)this["Suffix"]; } set { this["Suffix"] = value; } }
-        [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("")]
+        [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue(".")]
         public string directoryName { get { return (string)this["directoryName"]; } set { this["directoryName"] = value; } }
         [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("0")]
         public int delay { get { return (int)this["delay"]; } set { this["delay"] = value; } }
