@@ -255,6 +255,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
             // From here on, user edits to the controls are saved at once.
             loaded = false;
+            activate();
         }
 
         #region Util

@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Activatar;
+using Free_Screenshot_Tool.Classes;
+using Free_Screenshot_Tool.Classes.Settings;
+using Free_Screenshot_Tool.Properties;
+using Xunit;
+
+namespace Free_Screenshot_Tool.Tests
+{
+    /// <summary>
+    /// The settings window's Upload page as the user drives it: the values its handlers save, its
+    /// account login and the provider tab it opens on.
+    /// </summary>
+    public class SettingsTests : IDisposable
+    {
+        private readonly Dictionary<string, object> saved = new Dictionary<string, object>();
+        private readonly ProductLicense oldLicense = MainForm2.license;
+        private readonly string oldRoot = Environment.GetEnvironmentVariable("FST_STANDIN_ROOT");
+        private readonly string work = Path.Combine(Path.GetTempPath(), "fst-settings-" + Guid.NewGuid().ToString("N"));
+        private readonly ProductLicense license = new ProductLicenseManager("").LoadLicense("x");
+        private frmSettings window;
+
+        public SettingsTests()
+        {
+            foreach (SettingsProperty property in Settings.Default.Properties)
+            {
+                if (property.Attributes[typeof(UserScopedSettingAttribute)] != null)
+                    saved[property.Name] = Settings.Default[property.Name];
+            }
+            MainForm2.license = license;
+            Directory.CreateDirectory(work);
+            Environment.SetEnvironmentVariable("FST_STANDIN_ROOT", work);
+        }
+
+        public void Dispose()
+        {
+            window?.Dispose();
+            foreach (var setting in saved)
+                Settings.Default[setting.Key] = setting.Value;
+            Settings.Default.Save();
+            MainForm2.license = oldLicense;
+            Environment.SetEnvironmentVariable("FST_STANDIN_ROOT", oldRoot);
+            Directory.Delete(work, true);
+        }
+
+        /// <summary>Opens the settings window as the tray does (on the Upload page) and returns that page.</summary>
+        private Upload Open(Module.Enumerations.activate_sub_tab tab)
+        {
+            window?.Dispose();
+            window = new frmSettings(license, 1, (int)tab);
+            window.Show();
+            Application.DoEvents();
+            return (Upload)Get<Panel>(window, "settingsWrap").Controls[0];
+        }
+
+        private static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void ValuesTypedOnThePageAreWhatTheUploadersUse_AndComeBackOnReopen()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string url = "http://127.0.0.1:" + port + "/up/";
+
+            foreach (string name in new[] { "webrequestURL", "webrequestFormName", "webrequestResponse", "dropboxAccessToken", "dropboxFolder" })
+                Settings.Default[name] = "";
+            Settings.Default.dropboxUpload = false;
+            Upload page = Open(Module.Enumerations.activate_sub_tab.none);
+            Get<TextBox>(page, "txtWebRequestAddress").Text = url;
+            Get<TextBox>(page, "txtWebRequestPostName").Text = "shotfield";
+            Get<TextBox>(page, "txtWebRequestFinalUrl").Text = "link";
+            Get<TextBox>(page, "txtDropboxAccessToken").Text = "token";
+            Get<TextBox>(page, "txtDropboxFolder").Text = "Shots>Page";
+            Get<JCS.ToggleSwitch>(page, "chkDropboxUpload").Checked = true;
+
+            string file = Path.Combine(work, "shot.png");
+            using (var bitmap = new Bitmap(2, 2))
+                bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+
+            using (var server = new HttpListener())
+            {
+                server.Prefixes.Add(url);
+                server.Start();
+                // The reply's "link" field names the form field the file came in.
+                Task served = Task.Run(() =>
+                {
+                    var context = server.GetContext();
+                    string body = new StreamReader(context.Request.InputStream, Encoding.GetEncoding(28591)).ReadToEnd();
+                    string field = Regex.Match(body, "name=\"([^\"]*)\"; filename=").Groups[1].Value;
+                    byte[] reply = Encoding.UTF8.GetBytes("{\"link\":\"got " + field + "\"}");
+                    context.Response.OutputStream.Write(reply, 0, reply.Length);
+                    context.Response.Close();
+                });
+                var posted = new Utils.webrequest().Upload(file);
+                Assert.True(served.Wait(10000));
+                Assert.Equal("got shotfield", posted[true]);
+            }
+
+            // Off the window's thread: its synchronization context would wait on itself.
+            var dropped = Task.Run(() => new Utils.dropbox().Upload(file)).Result;
+            Assert.Equal(Path.Combine(work, "Dropbox", "Shots", "Page", "shot.png"), new Uri(dropped[true]).LocalPath);
+
+            page = Open(Module.Enumerations.activate_sub_tab.none);
+            Assert.Equal(url, Get<TextBox>(page, "txtWebRequestAddress").Text);
+            Assert.Equal("Shots>Page", Get<TextBox>(page, "txtDropboxFolder").Text);
+            Assert.True(Get<JCS.ToggleSwitch>(page, "chkDropboxUpload").Checked);
+        }
+
+        [Fact]
+        public void Login_AsksForEmailThenPassword_ThenSignsInThroughTheAccountService()
+        {
+            Settings.Default.fstToken = "";
+            Upload page = Open(Module.Enumerations.activate_sub_tab.none);
+            var email = Get<TextBox>(page, "txtAccountEmail");
+            var password = Get<TextBox>(page, "txtAccountPassword");
+            var status = Get<Label>(page, "lblAccountStatus");
+            var login = Get<Button>(page, "btnAccountLogin");
+            Color red = Color.FromArgb(244, 67, 54);
+
+            login.PerformClick();
+            Assert.Equal("Please add your email address.", status.Text);
+            Assert.Equal(red, status.ForeColor);
+
+            email.Text = "me@example.com";
+            login.PerformClick();
+            Assert.Equal("Please add your password.", status.Text);
+            Assert.Equal(red, status.ForeColor);
+            Assert.Equal("", Settings.Default.fstToken);
+
+            password.Text = "secret";
+            login.PerformClick();
+            Assert.Equal("You are now connected to Cloud Account.", status.Text);
+            Assert.Equal(Color.FromArgb(76, 175, 80), status.ForeColor);
+            Assert.Equal("me@example.com", Settings.Default.fstEmail);
+            Assert.NotEqual("", Settings.Default.fstToken);
+            Assert.True(Module.UploaderProviders.IsLoggedIn);
+
+            // A refusal from the account service is a failed login; the stored account stays.
+            string token = Settings.Default.fstToken;
+            Assert.Equal(Module.Enumerations.uploaders_accounts_status.loginfail,
+                Module.UploaderProviders.AccountMemberLogin("other@example.com", "", false));
+            Assert.Equal(token, Settings.Default.fstToken);
+        }
+
+        [Fact]
+        public void Opens_OnTheProviderTabAsked_ElseOnTheSettingsSection()
+        {
+            Upload page = Open(Module.Enumerations.activate_sub_tab.dropbox);
+            var tabs = Get<Messir.Windows.Forms.TabStrip>(page, "tabStrip2").Tabs;
+            Assert.Same(Get<TabPage>(page, "tabPage7"), Get<TablessControl>(page, "tablessControl1").SelectedTab);
+            Assert.True(tabs[1].Selected);
+            Assert.Same(Get<TextBox>(page, "txtDropboxFolder").Parent, tabs[1].Page);
+            Assert.True(tabs[1].Page.Visible);
+            Assert.False(tabs[0].Selected);
+            Assert.Equal(Module.Enumerations.uploaders_active.cloud, Module.Settings.uploaders_active);
+
+            page = Open(Module.Enumerations.activate_sub_tab.none);
+            Assert.Same(Get<TabPage>(page, "tabPage6"), Get<TablessControl>(page, "tablessControl1").SelectedTab);
+            Assert.Equal(Module.Enumerations.uploaders_active.settings, Module.Settings.uploaders_active);
+        }
+    }
+}
