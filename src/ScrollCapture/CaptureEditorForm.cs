@@ -27,7 +27,7 @@ namespace ScrollCapture
         private int _draggingStartVerticalOffset;
         private bool _draggingFinalCapture;
         private bool openFileLocation = true;
-        private string filenameFormat = "";
+        private string filenameFormat = "ScrollCapture {0:yyyy-MM-dd HH-mm-ss}.png";
         private string saveAs = "";
         private string outputFolder = "";
         private string saveAsFolder = "";

@@ -120,6 +120,7 @@ namespace ScrollCapture
                     prgProgress.SetProgress(0);
                 }
 
+                if(_result != null) using(var _editorForm = new CaptureEditorForm(_result.Captures, _result.Adjustments, license)) _editorForm.ShowDialog(this);
                 if(_result != null)
                     _result.Captures.Sane().ForEach(x => x.Bitmap.Dispose());
             }
@@ -194,7 +195,7 @@ namespace ScrollCapture
                         ofd.ShowHelp = true;
 
                         if(ofd.ShowDialog() == DialogResult.OK) {
-                            using(var editorForm = new CaptureEditorForm(ofd.FileName)) {
+                            using(var editorForm = new CaptureEditorForm(ofd.FileName, license)) {
                                 editorForm.ShowDialog(this);
                             }
 
