@@ -21,9 +21,13 @@ if command -v moto_server >/dev/null 2>&1; then
     for _ in $(seq 50); do curl -s -o /dev/null http://127.0.0.1:5055 && break; sleep 0.2; done
 fi
 
+# The runner sits beside the tests and runs them in its own domain, so the program's folder is the
+# tests' folder and no domain unload waits on the forms' threads.
+bin=tests/Free_Screenshot_Tool.Tests/bin/Debug/net48
+cp -n "$(dirname "$runner")"/* "$bin"/
 status=0
-xvfb-run -a mono "$runner" tests/Free_Screenshot_Tool.Tests/bin/Debug/net48/Free_Screenshot_Tool.Tests.dll \
-    -parallel none -xml "$work/results.xml" || status=$?
+xvfb-run -a mono "$bin/xunit.console.exe" "$bin/Free_Screenshot_Tool.Tests.dll" \
+    -parallel none -noappdomain -xml "$work/results.xml" || status=$?
 python3 - "$work/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find("assembly")

@@ -51,16 +51,20 @@ namespace Free_Screenshot_Tool
 		}
 
 		/// <summary>
-		/// Waits the chosen delay, captures the screen and opens it in the snipping tool.
+		/// Waits the chosen delay, then captures the screen and opens it in the snipping tool on this
+		/// form's thread.
 		/// </summary>
 		async void TakeSnip(bool selectAll)
 		{
-			await Task.Delay(delay * 1000);
-			Rectangle bounds = Screen.PrimaryScreen.Bounds;
-			Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
-			using (Graphics g = Graphics.FromImage(bmp))
-				g.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
-			new SnippingTool(bmp, license, selectAll).Show();
+			await Task.Delay(delay * 1000).ConfigureAwait(false);
+			BeginInvoke(new MethodInvoker(() =>
+			{
+				Rectangle bounds = Screen.PrimaryScreen.Bounds;
+				Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
+				using (Graphics g = Graphics.FromImage(bmp))
+					g.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
+				new SnippingTool(bmp, license, selectAll).Show();
+			}));
 		}
 
 		ToolStripMenuItem[] delayOptions

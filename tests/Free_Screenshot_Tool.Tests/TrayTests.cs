@@ -88,12 +88,7 @@ namespace Free_Screenshot_Tool.Tests
         {
             var sw = Stopwatch.StartNew();
             while (!Snips().Except(before).Any() && sw.ElapsedMilliseconds < ms)
-            {
-                // Mono posts await continuations to the thread that made the first control, which
-                // may be this one when another test class ran first.
-                Application.DoEvents();
                 Thread.Sleep(50);
-            }
             Form[] added = Snips().Except(before).ToArray();
             OnUi(() =>
             {
