@@ -59,10 +59,7 @@ namespace Free_Screenshot_Tool
 			await Task.Delay(delay * 1000).ConfigureAwait(false);
 			BeginInvoke(new MethodInvoker(() =>
 			{
-				Rectangle bounds = Screen.PrimaryScreen.Bounds;
-				Bitmap bmp = new Bitmap(bounds.Width, bounds.Height);
-				using (Graphics g = Graphics.FromImage(bmp))
-					g.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
+				Bitmap bmp = ScrollCapture.ScreenGrab.CaptureWindow(IntPtr.Zero, Screen.PrimaryScreen.Bounds);
 				new SnippingTool(bmp, license, selectAll).Show();
 			}));
 		}
