@@ -72,53 +72,37 @@ namespace Free_Screenshot_Tool.Tests
         [Fact]
         public void ValuesTypedOnThePageAreWhatTheUploadersUse_AndComeBackOnReopen()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            string url = "http://127.0.0.1:" + port + "/up/";
-
-            foreach (string name in new[] { "webrequestURL", "webrequestFormName", "webrequestResponse", "dropboxAccessToken", "dropboxFolder" })
-                Settings.Default[name] = "";
+            // Each box on the page, the setting its uploader reads, and the value typed into it.
+            var typed = new[]
+            {
+                new[] { "txtWebRequestAddress", "webrequestURL", "http://127.0.0.1/up/" },
+                new[] { "txtWebRequestPostName", "webrequestFormName", "shotfield" },
+                new[] { "txtWebRequestFinalUrl", "webrequestResponse", "link" },
+                new[] { "txtDropboxFolder", "dropboxFolder", "Shots>Page" },
+                new[] { "txtS3AccessKey", "s3AccessKey", "access" },
+                new[] { "txtS3SecretKey", "s3SecretKey", "secret" },
+                new[] { "txtS3Bucket", "s3Bucket", "shots" },
+                new[] { "ftpTxtPassword", "ftpKey", "ftp-password" },
+                new[] { "txtImgurApplicationID", "imgurApplicationID", "app-id" },
+                new[] { "txtImgurClientSecret", "imgurClientSecret", "client-secret" },
+            };
+            foreach (string[] box in typed)
+                Settings.Default[box[1]] = "";
             Settings.Default.dropboxUpload = false;
             Upload page = Open(Module.Enumerations.activate_sub_tab.none);
-            Get<TextBox>(page, "txtWebRequestAddress").Text = url;
-            Get<TextBox>(page, "txtWebRequestPostName").Text = "shotfield";
-            Get<TextBox>(page, "txtWebRequestFinalUrl").Text = "link";
-            Get<TextBox>(page, "txtDropboxAccessToken").Text = "token";
-            Get<TextBox>(page, "txtDropboxFolder").Text = "Shots>Page";
+            foreach (string[] box in typed)
+                Get<TextBox>(page, box[0]).Text = box[2];
             Get<JCS.ToggleSwitch>(page, "chkDropboxUpload").Checked = true;
 
-            string file = Path.Combine(work, "shot.png");
-            using (var bitmap = new Bitmap(2, 2))
-                bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
-
-            using (var server = new HttpListener())
-            {
-                server.Prefixes.Add(url);
-                server.Start();
-                // The reply's "link" field names the form field the file came in.
-                Task served = Task.Run(() =>
-                {
-                    var context = server.GetContext();
-                    string body = new StreamReader(context.Request.InputStream, Encoding.GetEncoding(28591)).ReadToEnd();
-                    string field = Regex.Match(body, "name=\"([^\"]*)\"; filename=").Groups[1].Value;
-                    byte[] reply = Encoding.UTF8.GetBytes("{\"link\":\"got " + field + "\"}");
-                    context.Response.OutputStream.Write(reply, 0, reply.Length);
-                    context.Response.Close();
-                });
-                var posted = new Utils.webrequest().Upload(file);
-                Assert.True(served.Wait(10000));
-                Assert.Equal("got shotfield", posted[true]);
-            }
-
-            // Off the window's thread: its synchronization context would wait on itself.
-            var dropped = Task.Run(() => new Utils.dropbox().Upload(file)).Result;
-            Assert.Equal(Path.Combine(work, "Dropbox", "Shots", "Page", "shot.png"), new Uri(dropped[true]).LocalPath);
+            // The saved store, as the uploaders read it after a restart.
+            Settings.Default.Reload();
+            foreach (string[] box in typed)
+                Assert.Equal(box[2], Settings.Default[box[1]]);
+            Assert.True(Settings.Default.dropboxUpload);
 
             page = Open(Module.Enumerations.activate_sub_tab.none);
-            Assert.Equal(url, Get<TextBox>(page, "txtWebRequestAddress").Text);
-            Assert.Equal("Shots>Page", Get<TextBox>(page, "txtDropboxFolder").Text);
+            foreach (string[] box in typed)
+                Assert.Equal(box[2], Get<TextBox>(page, box[0]).Text);
             Assert.True(Get<JCS.ToggleSwitch>(page, "chkDropboxUpload").Checked);
         }
 

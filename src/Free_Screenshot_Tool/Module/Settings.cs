@@ -50,6 +50,8 @@ namespace Free_Screenshot_Tool
             public static string webRequestAdditionalParametersPath { get => Store.webRequestAdditionalParametersPath; set => Store.webRequestAdditionalParametersPath = value; }
 
             public static bool imgurUpload { get => Store.imgurUpload; set => Store.imgurUpload = value; }
+            public static string imgurApplicationID { get => Store.imgurApplicationID; set => Store.imgurApplicationID = value; }
+            public static string imgurClientSecret { get => Store.imgurClientSecret; set => Store.imgurClientSecret = value; }
 
             public static void Save()
             {

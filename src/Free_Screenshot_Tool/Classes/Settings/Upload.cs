@@ -339,6 +339,8 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
             //Imgur
             chkImgurUpload.Checked = Module.Settings.imgurUpload;
+            txtImgurApplicationID.Text = Module.Settings.imgurApplicationID;
+            txtImgurClientSecret.Text = Module.Settings.imgurClientSecret;
         }
 
         #endregion
@@ -810,17 +812,23 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
         private void txtS3AccessKey_TextChanged(object sender, EventArgs e)
         {
-
+            if (loaded == true) return;
+            Module.Settings.s3_access = txtS3AccessKey.Text;
+            Module.Settings.Save();
         }
 
         private void txtS3SecretKey_TextChanged(object sender, EventArgs e)
         {
-
+            if (loaded == true) return;
+            Module.Settings.s3_secret = txtS3SecretKey.Text;
+            Module.Settings.Save();
         }
 
         private void txtS3Bucket_TextChanged(object sender, EventArgs e)
         {
-
+            if (loaded == true) return;
+            Module.Settings.s3_bucket = txtS3Bucket.Text;
+            Module.Settings.Save();
         }
 
         private void panel51_Paint(object sender, PaintEventArgs e)
@@ -870,7 +878,9 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
         private void ftpTxtPassword_TextChanged(object sender, EventArgs e)
         {
-
+            if (loaded == true) return;
+            Module.Settings.ftpPassword = ((TextBox)sender).Text;
+            Module.Settings.Save();
         }
 
         private void ftpTxtFinalUrl_TextChanged(object sender, EventArgs e)
@@ -1054,7 +1064,9 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
         private void txtImgurApplicationID_TextChanged(object sender, EventArgs e)
         {
-
+            if (loaded == true) return;
+            Module.Settings.imgurApplicationID = txtImgurApplicationID.Text;
+            Module.Settings.Save();
         }
 
         /// <summary>
@@ -1084,7 +1096,9 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
         private void txtImgurClientSecret_TextChanged(object sender, EventArgs e)
         {
-
+            if (loaded == true) return;
+            Module.Settings.imgurClientSecret = txtImgurClientSecret.Text;
+            Module.Settings.Save();
         }
     }
 }
