@@ -360,6 +360,7 @@ namespace ScrollCapture
 
                                         if(sfd.ShowDialog(this) == DialogResult.OK) {
                                             filePath = sfd.FileName;
+                                            capture.Save(filePath);
                                         }
 
                                         btnExport.Invoke(new Action(() => {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Activatar;
 using ScrollCapture;
@@ -113,6 +114,65 @@ namespace Free_Screenshot_Tool.Tests
                 }
             }
             finally {
+                captures.ForEach(x => Directory.Delete(x.TempDirectory, true));
+            }
+        }
+
+        private static object Field(object owner, string name) {
+            for(var type = owner.GetType(); ; type = type.BaseType) {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if(field != null)
+                    return field.GetValue(owner);
+            }
+        }
+
+        // Clicks the editor's Export and answers, from a timer, the dialogs it opens under Mono: the
+        // choice in the Export dialog, the file name in the save dialog; gives the message box's text.
+        private static string Export(CaptureEditorForm editor, string choice, string file) {
+            string message = null;
+            using(var timer = new Timer { Interval = 100 }) {
+                timer.Tick += (s, e) => {
+                    foreach(var form in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x != editor).ToList()) {
+                        if(form.Text == "Export") {
+                            form.Controls[0].Controls.OfType<Button>().Single(x => x.Text == choice).PerformClick();
+                        } else if(form.GetType().Name == "DialogForm") {
+                            var dialog = Field(form, "owner");
+                            ((ComboBox)Field(dialog, "fileNameComboBox")).Text = file;
+                            ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                        } else if(form.GetType().Name == "MessageBoxForm") {
+                            message = (string)Field(form, "msgbox_text");
+                            form.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                Find<Button>(editor, "btnExport").PerformClick();
+            }
+            return message;
+        }
+
+        [Fact]
+        public void Export_WritesTheChosenFile_AndAFailedUploadShowsItsMessageAndKeepsTheEditor() {
+            var captures = new List<CapturedBitmap> { CaptureController.Keep(Filled(Color.Red, 10, 20)), CaptureController.Keep(Filled(Color.Blue, 10, 20)) };
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            var id = Free_Screenshot_Tool.Properties.Settings.Default.imgurApplicationID;
+            try {
+                using(var editor = new CaptureEditorForm(captures, Adjustments(captures, 0, 0), new ProductLicense("test"))) {
+                    editor.Show();
+                    Assert.Null(Export(editor, "Upload to FTP", file));
+                    using(var saved = new Bitmap(file))
+                    using(var final = editor.GetFinalCapture())
+                        Same(final, saved);
+
+                    // with no Imgur application ID the upload fails
+                    Free_Screenshot_Tool.Properties.Settings.Default.imgurApplicationID = "";
+                    Assert.Contains("clientId", Export(editor, "Save to Imgur", file));
+                    Assert.True(editor.Visible);
+                }
+            }
+            finally {
+                Free_Screenshot_Tool.Properties.Settings.Default.imgurApplicationID = id;
+                File.Delete(file);
                 captures.ForEach(x => Directory.Delete(x.TempDirectory, true));
             }
         }

@@ -20,7 +20,7 @@ namespace ScrollCapture.Uploader
             return path;
         }
 
-        /// <summary>Sends, trying again up to <paramref name="retries"/> times; gives the link or throws the last error.</summary>
+        /// <summary>Sends, trying again up to <paramref name="retries"/> times; gives the link, or shows the last error and gives null.</summary>
         internal static string Send(Func<Task<Dictionary<bool, string>>> upload, int retries = 0, bool copyLink = false) {
             for(var attempt = 0; ; attempt++) {
                 // off the UI thread, so the uploader's awaits never wait for it
@@ -31,8 +31,10 @@ namespace ScrollCapture.Uploader
                         Clipboard.SetText(link);
                     return link;
                 }
-                if(attempt >= retries)
-                    throw new InvalidOperationException(result[false]);
+                if(attempt >= retries) {
+                    MessageBox.Show(result[false]);
+                    return null;
+                }
             }
         }
     }
