@@ -17,9 +17,21 @@ namespace Free_Screenshot_Tool.Tests
     {
     }
 
-    [Collection("Tray")]
-    public class TrayTests
+    // Stops the forms' thread after the last test: while it pumps beside the other tests' forms,
+    // Mono's X11 driver now and then loses a size they set.
+    public class TrayThreadEnd : IDisposable
     {
+        public void Dispose()
+        {
+            TrayTests.Ended = true;
+        }
+    }
+
+    [Collection("Tray")]
+    public class TrayTests : IClassFixture<TrayThreadEnd>
+    {
+        internal static volatile bool Ended;
+
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         // The forms live on one thread with a message loop, as in the program.
@@ -33,7 +45,11 @@ namespace Free_Screenshot_Tool.Tests
                 c = new Control();
                 c.CreateControl();
                 ready.Set();
-                Application.Run();
+                while (!Ended)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
             });
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
