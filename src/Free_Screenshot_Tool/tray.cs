@@ -190,21 +190,5 @@ namespace Free_Screenshot_Tool
 	            OnNewStatusEvent = (TrayForm.NewStatus)Delegate.Remove(OnNewStatusEvent, value);
 	        }
 	    }
-
-	    public static void HandleAction(string status, object data)
-	    {
-	        new Thread(() => ThreadSafe(status, data)).Start();
-	    }
-
-	    static void ThreadSafe(string status, object data)
-	    {
-	        if (frm != null)
-	        {
-	            if (frm.InvokeRequired)
-	                frm.Invoke(new TrayForm.NewStatus(ThreadSafe), status, data);
-	            else
-	                OnNewStatusEvent?.Invoke(status, data);
-	        }
-	    }
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the GlobalHotKey package (system-wide hotkeys through the Windows RegisterHotKey call),
 // which no registry here serves. Nothing is registered with an operating system here: the manager keeps
-// the combinations registered with it, and a key press handed to it that matches one raises KeyPressed.
+// the combinations registered with it, and no key press reaches it, so KeyPressed is never raised.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -42,17 +42,6 @@ namespace GlobalHotKey
             HotKey hotKey = new HotKey(key, modifiers);
             hotKeys.Add(hotKey);
             return hotKey;
-        }
-
-        /// <summary>
-        /// A key press, as the operating system would report it: raises KeyPressed when the
-        /// combination is registered.
-        /// </summary>
-        public void Press(Keys key, Keys modifiers)
-        {
-            HotKey hotKey = hotKeys.Find(h => h.Key == key && h.Modifiers == modifiers);
-            if (hotKey != null)
-                KeyPressed?.Invoke(this, new KeyPressedEventArgs(hotKey));
         }
     }
 }

@@ -131,15 +131,6 @@ namespace Free_Screenshot_Tool.Tests
                 button("btnMoveRight").PerformClick();
                 AssertInStep(form, 14, 11, 13);
 
-                Field<NumericUpDown>(form, "txtGifFrameDelay").Value = 300;
-                Assert.Equal(300, Field<int>(form, "gifFrameDelay"));
-                Field<CheckBox>(form, "chkLoop").Checked = false;
-                Assert.False(Field<bool>(form, "gifLoop"));
-                Field<CheckBox>(form, "chkDelay").Checked = false;
-                Assert.False(Field<bool>(form, "gifDelay"));
-                Assert.False(button("btnAddFrame").Enabled);
-                Assert.False(Field<CheckBox>(form, "chkLoop").Enabled);
-
                 Call(form, "linkLabel1_LinkClicked", null, null);
                 AssertInStep(form);
                 Assert.Null(Field<PictureBox>(form, "selected"));

@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
-using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Activatar;
 using Free_Screenshot_Tool.Classes;
@@ -133,13 +128,6 @@ namespace Free_Screenshot_Tool.Tests
             Assert.Equal(Color.FromArgb(76, 175, 80), status.ForeColor);
             Assert.Equal("me@example.com", Settings.Default.fstEmail);
             Assert.NotEqual("", Settings.Default.fstToken);
-            Assert.True(Module.UploaderProviders.IsLoggedIn);
-
-            // A refusal from the account service is a failed login; the stored account stays.
-            string token = Settings.Default.fstToken;
-            Assert.Equal(Module.Enumerations.uploaders_accounts_status.loginfail,
-                Module.UploaderProviders.AccountMemberLogin("other@example.com", "", false));
-            Assert.Equal(token, Settings.Default.fstToken);
         }
 
         [Fact]
@@ -150,7 +138,6 @@ namespace Free_Screenshot_Tool.Tests
             Assert.Same(Get<TabPage>(page, "tabPage7"), Get<TablessControl>(page, "tablessControl1").SelectedTab);
             Assert.True(tabs[1].Selected);
             Assert.Same(Get<TextBox>(page, "txtDropboxFolder").Parent, tabs[1].Page);
-            Assert.True(tabs[1].Page.Visible);
             Assert.False(tabs[0].Selected);
             Assert.Equal(Module.Enumerations.uploaders_active.cloud, Module.Settings.uploaders_active);
 

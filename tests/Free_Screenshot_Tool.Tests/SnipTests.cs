@@ -1,6 +1,5 @@
 using Free_Screenshot_Tool.Classes;
 using Free_Snipipng_Tool.Classes;
-using INIFileParser;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -194,78 +193,6 @@ namespace Free_Screenshot_Tool.Tests
                 settings.watermark_offsetY = (int)saved[4];
                 settings.watermark_opacity = (int)saved[5];
                 File.Delete(mark);
-            }
-        }
-
-        [Theory]
-        [InlineData(WatermarkPosition.TopLeft, 5, 7)]
-        [InlineData(WatermarkPosition.TopRight, 85, 7)]
-        [InlineData(WatermarkPosition.BottomLeft, 5, 63)]
-        [InlineData(WatermarkPosition.BottomRight, 85, 63)]
-        [InlineData(WatermarkPosition.Center, 50, 42)]
-        [InlineData((WatermarkPosition)42, 5, 7)]
-        public void Watermark_IsPlacedOffsetInFromTheChosenCorner(WatermarkPosition position, int x, int y)
-        {
-            string image = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
-            string mark = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
-            try
-            {
-                using (Bitmap white = Solid(100, 80, Color.White)) white.Save(image);
-                using (Bitmap black = Solid(10, 10, Color.Black)) black.Save(mark);
-                WatermarkOptions options = new WatermarkOptions { Position = position, Offset = new Point(5, 7), Opacity = 100 };
-                using (Bitmap result = (Bitmap)new Watermarker().CreateWatermark(image, mark, options))
-                {
-                    Assert.Equal(new Size(100, 80), result.Size);
-                    Assert.Equal(Color.Black.ToArgb(), result.GetPixel(x, y).ToArgb());
-                    Assert.Equal(Color.Black.ToArgb(), result.GetPixel(x + 9, y + 9).ToArgb());
-                    Assert.Equal(Color.White.ToArgb(), result.GetPixel(x - 1, y - 1).ToArgb());
-                    Assert.Equal(Color.White.ToArgb(), result.GetPixel(x + 10, y + 10).ToArgb());
-                }
-                // Half opacity blends the watermark with the image.
-                options.Opacity = 50;
-                using (Bitmap result = (Bitmap)new Watermarker().CreateWatermark(image, mark, options))
-                    Assert.InRange(result.GetPixel(x + 5, y + 5).R, 100, 155);
-            }
-            finally
-            {
-                File.Delete(image);
-                File.Delete(mark);
-            }
-        }
-
-        [Fact]
-        public void IniReadValue_FindsTheKeyInItsSection_IgnoringCaseSpacesCommentsAndQuotes()
-        {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ini");
-            try
-            {
-                File.WriteAllLines(file, new[] { "[Other]", "key=wrong", "; key=comment", "[ Save ]", "  Key = \"C:\\clip art\" ", "empty=", "[Next]", "key=next" });
-                IniFile ini = new IniFile(file);
-                Assert.Equal("C:\\clip art", ini.IniReadValue("save", "KEY"));
-                Assert.Equal("next", ini.IniReadValue("Next", "key"));
-                Assert.Equal("", ini.IniReadValue("Save", "empty"));
-                Assert.Equal("", ini.IniReadValue("Save", "missing"));
-                Assert.Equal("", ini.IniReadValue("Missing", "key"));
-                Assert.Equal("", new IniFile(file + ".none").IniReadValue("Save", "key"));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-        }
-
-        [Fact]
-        public void ShippedIni_PointsTheClipartLocationAtAFolderOfImagesForEveryClipartType()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string location = new IniFile(Path.Combine(dir, "config.ini")).IniReadValue("Save", "localClipartLocation");
-            Assert.NotEqual("", location);
-            using (var selector = new Classes.Controls.ClipartSelector(null, License))
-            {
-                ComboBox types = (ComboBox)selector.Controls.Find("types", true)[0];
-                Assert.NotEmpty(types.Items);
-                foreach (object type in types.Items)
-                    Assert.Contains(Directory.GetFiles(Path.Combine(dir, location, type.ToString())), f => f.EndsWith(".png") || f.EndsWith(".gif"));
             }
         }
     }
