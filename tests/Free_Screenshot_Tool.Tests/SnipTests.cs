@@ -74,6 +74,31 @@ namespace Free_Screenshot_Tool.Tests
             }
         }
 
+        [Fact]
+        public void ClipartGallery_SetsTheStoreFromItsWorkerOnTheFormsThread()
+        {
+            using (Bitmap screen = Solid(300, 200, Color.White))
+            using (TestSnippingTool tool = new TestSnippingTool(screen))
+            {
+                tool.Show();
+                tool.Drag(new Point(50, 40), new Point(150, 140));
+                var gallery = new Classes.Controls.ClipartSelector(tool, License) { Dock = DockStyle.Fill };
+                tool.panel28.Controls.Add(gallery);
+                // Made before it is shown: Mono raises Load inside the making of a handle, before the
+                // control knows its thread, and an Invoke there would not be marshalled.
+                Assert.NotEqual(IntPtr.Zero, gallery.Handle);
+                int thread = 0;
+                ((ComboBox)gallery.Controls.Find("comboBox1", true)[0]).SelectedIndexChanged += (s, e) => thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                ((Button)tool.Controls.Find("btnClipart", true)[0]).PerformClick();
+                PictureBox status = (PictureBox)gallery.Controls.Find("pictureBox1", true)[0];
+                for (DateTime end = DateTime.Now.AddSeconds(10); status.Image == null && DateTime.Now < end; System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+                Assert.NotNull(status.Image);
+                // config.ini's clipartStore is set on the store box from the forms' thread.
+                Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, thread);
+            }
+        }
+
         class TestSnippingTool : SnippingTool
         {
             public TestSnippingTool(Bitmap screen) : base(screen, License) { }

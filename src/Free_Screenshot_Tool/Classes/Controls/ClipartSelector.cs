@@ -45,8 +45,8 @@ namespace Free_Screenshot_Tool.Classes.Controls
         }
 
         /// <summary>
-        /// This runs off the UI thread, yet it sets combo-box and control properties and fills the
-        /// image list directly.
+        /// This runs off the UI thread, so it sets combo-box and control properties and fills the
+        /// image list through Invoke on the control's thread.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -54,11 +54,11 @@ namespace Free_Screenshot_Tool.Classes.Controls
             {
                 // A missing or non-numeric stored value throws, and the catch falls back to the
                 // first entry.
-                comboBox1.SelectedIndex = Convert.ToInt32(main.configini.IniReadValue("PreviewStyles", "clipartStore"));
+                Invoke((MethodInvoker)(() => comboBox1.SelectedIndex = Convert.ToInt32(main.configini.IniReadValue("PreviewStyles", "clipartStore"))));
             }
             catch
             {
-                comboBox1.SelectedIndex = 0;
+                Invoke((MethodInvoker)(() => comboBox1.SelectedIndex = 0));
             }
 
             string currentFolder = @"C:\Program Files\Free_Screenshot_Tool\Clipart".ToLower();
@@ -69,7 +69,7 @@ namespace Free_Screenshot_Tool.Classes.Controls
                             select new { Item = file };
 
             enableFormLevelDoubleBuffering = false;
-            this.DoubleBuffered = true;
+            Invoke((MethodInvoker)(() => this.DoubleBuffered = true));
 
             // A file that fails to decode or add is skipped, so one bad image does not stop the
             // rest from loading.
@@ -77,7 +77,8 @@ namespace Free_Screenshot_Tool.Classes.Controls
             {
                 try
                 {
-                    clipartImages.Items.Add(item.Item, Classes.GifDecoder.GifToGmi(item.Item));
+                    System.Drawing.Image img = Classes.GifDecoder.GifToGmi(item.Item);
+                    Invoke((MethodInvoker)(() => clipartImages.Items.Add(item.Item, img)));
                 }
                 catch
                 { }
@@ -90,7 +91,7 @@ namespace Free_Screenshot_Tool.Classes.Controls
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btncancel.Image = Free_Screenshot_Tool.Images.error;
-            pictureBox1.Image = Free_Screenshot_Tool.Images.ok;
+            pictureBox1.Image = e.Error == null ? Free_Screenshot_Tool.Images.ok : Free_Screenshot_Tool.Images.error;
         }
 
         private void btncancel_Click(object sender, EventArgs e)
@@ -178,8 +179,8 @@ namespace Free_Screenshot_Tool.Classes.Controls
             using (var p = new Pen(Color.FromArgb(39, 144, 255), borderSize))
             {
                 e.Graphics.DrawRectangle
-                    (p, new Rectangle(100, 100, Size.Width + borderSize,
-                                                Size.Height + borderSize));
+                    (p, new Rectangle(0, 0, Size.Width - borderSize,
+                                                Size.Height - borderSize));
             }
         }
 
