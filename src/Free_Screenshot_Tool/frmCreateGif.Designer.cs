@@ -17,6 +17,7 @@ namespace Free_Screenshot_Tool
             {
                 components.Dispose();
             }
+            ProcessAddFrame.OnNewFrame -= ProcessAddFrame_OnNewFrame;
             base.Dispose(disposing);
         }
 

@@ -39,8 +39,8 @@ namespace Free_Screenshot_Tool
             InitializeComponent();
             license = lic;
             images = new List<string>();
-            // The subscription is on a static event and is never removed here, so the handler
-            // stays reachable after the form closes.
+            // The subscription is on a static event; Dispose removes it, so a closed form takes no
+            // more frames.
             ProcessAddFrame.OnNewFrame += ProcessAddFrame_OnNewFrame;
             // DoubleBuffered is protected on Panel, so reflection is used to turn it on and cut
             // flicker while thumbnails scroll.
@@ -78,7 +78,7 @@ namespace Free_Screenshot_Tool
                     box.BorderStyle = BorderStyle.FixedSingle;
                     box.BackColor = System.Drawing.Color.White;
                     box.BackgroundImage = i;
-                    box.BackgroundImageLayout = ImageLayout.Center;
+                    box.BackgroundImageLayout = ImageLayout.Zoom;
                     box.SizeMode = PictureBoxSizeMode.Zoom;
                     // Selection follows mouse hover, not a click.
                     box.MouseHover += Box_Click;
@@ -110,7 +110,10 @@ namespace Free_Screenshot_Tool
                     // neither list changed.
                     images.Add(image);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
 
                 // At least two frames are needed before the action buttons are enabled.
                 if(images.Count >= 2)
@@ -129,7 +132,7 @@ namespace Free_Screenshot_Tool
                 selected.BorderStyle = BorderStyle.FixedSingle;
             }
             tmp.BorderStyle = BorderStyle.FixedSingle;
-            tmp.BorderStyle = BorderStyle.FixedSingle;
+            tmp.BorderStyle = BorderStyle.Fixed3D;
             selected = tmp;
         }
 
@@ -148,6 +151,11 @@ namespace Free_Screenshot_Tool
             images.Clear();
             selected = null;
             disableActionButton();
+            foreach (Control box in gifs.Controls.Cast<Control>().ToArray())
+            {
+                box.BackgroundImage.Dispose();
+                box.Dispose();
+            }
             gifs.Controls.Clear();
         }
 
@@ -186,6 +194,7 @@ namespace Free_Screenshot_Tool
                     list.Add(tmp);
                 }
                 gif = creater.BuildAnimation(options, list.ToArray());
+                list.ForEach(frame => frame.Dispose());
 
                 if (copy || !upload)
                 {
@@ -195,10 +204,9 @@ namespace Free_Screenshot_Tool
                     save.CheckPathExists = true;
                     save.CreatePrompt = false;
                     save.InitialDirectory = Free_Screenshot_Tool.Properties.Settings.Default.directoryName;
-                    // The stored setting is treated as a file path and reduced to its folder, and
-                    // that folder is saved back, so each run moves one level up if a folder path
-                    // was stored.
-                    save.InitialDirectory = Path.GetDirectoryName(save.InitialDirectory);
+                    // The stored folder is made a full path and saved back, so it stays the same
+                    // folder from run to run.
+                    save.InitialDirectory = Path.GetFullPath(save.InitialDirectory);
                     save.FileName = uniqueName(Free_Screenshot_Tool.Properties.Settings.Default.Suffix) + Module.String.Invoke(194);
                     Free_Screenshot_Tool.Properties.Settings.Default.directoryName = save.InitialDirectory;
                     Free_Screenshot_Tool.Properties.Settings.Default.Save();
@@ -215,6 +223,7 @@ namespace Free_Screenshot_Tool
                     else
                     {
                         Enabled = true;
+                        gif.Dispose();
                         // A cancelled save dialog re-enables the form and exits with nothing
                         // written.
                         return;
@@ -226,6 +235,7 @@ namespace Free_Screenshot_Tool
                     gif.Save(tempName);
                     giffile = tempName;
                 }
+                gif.Dispose();
                 Enabled = true;
                 if (upload)
                 {
@@ -358,6 +368,8 @@ namespace Free_Screenshot_Tool
                 int index = gifs.Controls.IndexOf(selected);
                 gifs.Controls.RemoveAt(index);
                 images.RemoveAt(index);
+                selected.BackgroundImage.Dispose();
+                selected.Dispose();
                 selected = null;
             }
             if(images.Count >= 2)

@@ -92,6 +92,9 @@ namespace Free_Screenshot_Tool.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "gif-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            var closed = new frmCreateGif(new Activatar.ProductLicense("test"));
+            closed.Show();
+            closed.Close();
             var form = new frmCreateGif(new Activatar.ProductLicense("test"));
             frmCreateGif relayed = ProcessAddFrame.frm;
             try
@@ -111,10 +114,16 @@ namespace Free_Screenshot_Tool.Tests
                     Pump(() => Field<List<string>>(form, "images").Count == before + 1);
                 }
                 AssertInStep(form, 11, 12, 13, 14);
+                // A closed maker takes no more frames.
+                var relay = (Delegate)typeof(ProcessAddFrame).GetField("frmAddFrame", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.DoesNotContain(closed, relay.GetInvocationList().Select(d => d.Target));
                 foreach (string n in new[] { "btnDelete", "btnMoveLeft", "btnMoveRight", "btnUpload", "btnSaveCopy", "btnSave" })
                     Assert.True(button(n).Enabled, n);
 
                 Hover(form, 1);
+                // Only the hovered frame is marked as selected.
+                Assert.Equal(new[] { BorderStyle.FixedSingle, BorderStyle.Fixed3D, BorderStyle.FixedSingle, BorderStyle.FixedSingle },
+                    Field<Panel>(form, "gifs").Controls.Cast<PictureBox>().Select(b => b.BorderStyle).ToArray());
                 button("btnDelete").PerformClick();
                 AssertInStep(form, 11, 13, 14);
                 Assert.False(button("btnDelete").Enabled);
