@@ -179,6 +179,24 @@ namespace Free_Screenshot_Tool.Tests
                     Assert.Contains(Latin1.GetString(bytes), Latin1.GetString(served.Result.Body));
                 }
             }
+            // With the server gone the transfer fails, and its error comes back instead of the link.
+            Assert.DoesNotContain("/view/", Server.GetTargetedString(file, true));
+        }
+
+        [Fact]
+        public void ShareService_UploadVideo_ReadsAFileOpenInAnotherProgram()
+        {
+            Set("fstEmail", "me@example.com");
+            Set("fstPassword", "secret");
+            Set("fstToken", "");
+            var bar = new System.Windows.Forms.ProgressBar();
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Dictionary<bool, string> result = new ShareService().UploadVideo(file, file, bar).Result;
+                Assert.True(result.ContainsKey(true), string.Join("", result.Values));
+                Assert.Equal(bytes, File.ReadAllBytes(result[true]));
+                Assert.Equal(bytes.Length, bar.Maximum);
+            }
         }
 
         [Fact]

@@ -227,18 +227,16 @@ namespace Free_Screenshot_Tool.Utils
                 {
                     // These calls touch a control, so this method must run on the UI thread.
                     pb.Minimum = 0;
-                    FileStream fileStream = new FileStream(filePath, FileMode.Open);
-                    pb.Maximum = (int)fileStream.Length;
-                    fileStream.Close();
+                    using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                        pb.Maximum = (int)fileStream.Length;
                     response = ServerCalls.UploadVideo(filePath, thumbnail, MainForm2.license.CategoryID, accessToken);
                 }
                 catch
                 {
                     accessToken = Login(email, password);
                     pb.Minimum = 0;
-                    FileStream fileStream = new FileStream(filePath, FileMode.Open);
-                    pb.Maximum = (int)fileStream.Length;
-                    fileStream.Close();
+                    using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                        pb.Maximum = (int)fileStream.Length;
                     response = ServerCalls.UploadVideo(filePath, thumbnail, MainForm2.license.CategoryID, accessToken);
                 }
 

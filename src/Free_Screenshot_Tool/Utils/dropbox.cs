@@ -33,7 +33,7 @@ namespace Free_Screenshot_Tool.Utils
                 {
                     // Opening and closing the file first makes a missing or locked file fail
                     // early, before any folder is created.
-                    FileStream test = new FileStream(filePath, FileMode.Open);
+                    FileStream test = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                     test.Close();
                     string filename = Path.GetFileName(filePath);
                     FileMetadata uploaded;
@@ -89,7 +89,7 @@ namespace Free_Screenshot_Tool.Utils
                         }
                         else { folder = ""; }
                     }
-                    using (var fileStream = new FileStream(filePath, FileMode.Open))
+                    using (var fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                     {
                         uploaded = await dbx.Files.UploadAsync(folder + "/" + filename, body: fileStream);
                     }

@@ -8,8 +8,8 @@ using System.Net;
 namespace Free_Screenshot_Tool.Utils
 {
     /// <summary>
-    /// Sends a file to the configured FTP server and returns the public web link at once, before
-    /// the upload finishes.
+    /// Sends a file to the configured FTP server and returns the public web link once the upload
+    /// has finished, or the transfer's error.
     /// </summary>
     public class ftp
     {
@@ -22,7 +22,7 @@ namespace Free_Screenshot_Tool.Utils
                 var directory = Free_Screenshot_Tool.Properties.Settings.Default.ftpDirectory;
                 string ftpUsername = Free_Screenshot_Tool.Properties.Settings.Default.ftpUsername;
                 string ftpKey = Free_Screenshot_Tool.Properties.Settings.Default.ftpKey;
-                FileStream stream = new FileStream(filePath, FileMode.Open);
+                FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                 stream.Close();
                 // One leading slash is stripped, so "/img" and "img" both give address/img/name.
                 if (directory.Length > 0 && directory[0] == '/')
@@ -42,9 +42,9 @@ namespace Free_Screenshot_Tool.Utils
                 webClient.Encoding = System.Text.Encoding.UTF8;
                 var uri = new Uri(directory);
                 webClient.UploadFileCompleted += WebClientUploadCompleted;
-                // Runs in the background; the returned link can point at a file not yet on the
-                // server, and transfer errors never reach the result.
-                webClient.UploadFileAsync(uri, filePath);
+                // Waits for the transfer, so its errors reach the result instead of the link.
+                webClient.UploadFile(uri, filePath);
+                webClient.Dispose();
                 // The link is built from ftpWebView plus the file name, independent of the FTP
                 // directory.
                 result.Add(true, Free_Screenshot_Tool.Properties.Settings.Default.ftpWebView + @"/" + Path.GetFileName(filePath));

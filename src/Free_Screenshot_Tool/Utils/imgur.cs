@@ -26,7 +26,7 @@ namespace Free_Screenshot_Tool.Utils
             {
                 var client = new Imgur.API.Authentication.Impl.ImgurClient(id, secret);
                 var endpoint = new Imgur.API.Endpoints.Impl.ImageEndpoint(client);
-                using (var fs = new FileStream(filePath, FileMode.Open))
+                using (var fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
                     IImage image = await endpoint.UploadImageStreamAsync(fs);
                     result.Add(true, image.Link);

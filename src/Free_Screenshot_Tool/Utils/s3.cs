@@ -34,7 +34,7 @@ namespace Free_Screenshot_Tool.Utils
                 using (var client = new AmazonS3Client(accessKey, secretKey, config))
                 {
                     string file = Path.GetFileName(filePath);
-                    FileStream faccess = new FileStream(filePath, FileMode.Open);
+                    FileStream faccess = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                     faccess.Close();
                     var request = new PutObjectRequest()
                     {

@@ -37,7 +37,7 @@ namespace Free_Screenshot_Tool.Utils
                     values.Add(parts[0], parts[1]);
                 }
                 // This file stream is never closed here.
-                var response = (HttpWebResponse)Handler.SendFile(address, formname, File.Open(filePath, FileMode.Open), values);
+                var response = (HttpWebResponse)Handler.SendFile(address, formname, File.Open(filePath, FileMode.Open, FileAccess.Read), values);
                 var json = Handler.GetReply(response);
                 // The reply must be a JSON object whose field named by webrequestResponse holds
                 // the link; a missing field gives a true entry with a null value.
