@@ -32,7 +32,7 @@ namespace Free_Screenshot_Tool
 
         /// <summary>
         /// Loads the first result table of the upload query into gridRemote. A new connection is
-        /// opened on each call and replaces the field, so reloads keep adding connections.
+        /// opened on each call and closed once the table is filled.
         /// </summary>
         void GetRemoteData()
         {
@@ -44,6 +44,7 @@ namespace Free_Screenshot_Tool
 			da = new SQLiteDataAdapter();
 			da.SelectCommand = cmd;
 			da.Fill(ds);
+			da.Dispose(); cmd.Dispose(); con.Dispose();
 			gridRemote.DataSource = ds.Tables[0];
         }
 
@@ -61,6 +62,7 @@ namespace Free_Screenshot_Tool
 			da = new SQLiteDataAdapter();
 			da.SelectCommand = cmd;
 			da.Fill(ds);
+			da.Dispose(); cmd.Dispose(); con.Dispose();
 			gridLocal.DataSource = ds.Tables[0];
         }
 
@@ -81,10 +83,9 @@ namespace Free_Screenshot_Tool
             DataGridView gv = (DataGridView)sender;
             if (gv.SelectedRows.Count > 0)
             {
-                // Column 3 of the local table is taken as the file path; the selected grid row
-                // index is used as the table row index, which only matches while the grid is
-                // unsorted.
-                string path = ((DataTable)gv.DataSource).Rows[gv.SelectedRows[0].Index].ItemArray[3].ToString();
+                // Column 3 of the local table is taken as the file path, from the data row bound
+                // to the selected grid row, so sorting the grid keeps them matched.
+                string path = ((DataRowView)gv.SelectedRows[0].DataBoundItem).Row.ItemArray[3].ToString();
                 pictureBox1.ImageLocation = path;
             }
         }
@@ -93,7 +94,7 @@ namespace Free_Screenshot_Tool
         {
             if (gridLocal.SelectedRows.Count > 0)
             {
-                string path = ((DataTable)gridLocal.DataSource).Rows[gridLocal.SelectedRows[0].Index].ItemArray[3].ToString();
+                string path = ((DataRowView)gridLocal.SelectedRows[0].DataBoundItem).Row.ItemArray[3].ToString();
                 if (System.IO.File.Exists(path))
                 {
                     // Opens the file with its associated program.
@@ -106,7 +107,7 @@ namespace Free_Screenshot_Tool
         {
             if (gridLocal.SelectedRows.Count > 0)
             {
-                string path = ((DataTable)gridLocal.DataSource).Rows[gridLocal.SelectedRows[0].Index].ItemArray[3].ToString();
+                string path = ((DataRowView)gridLocal.SelectedRows[0].DataBoundItem).Row.ItemArray[3].ToString();
                 if (System.IO.File.Exists(path))
                 {
                     string folder = System.IO.Path.GetDirectoryName(path);
@@ -129,7 +130,7 @@ namespace Free_Screenshot_Tool
             {
                 // Column 2 of the remote table is the stored URL, rewritten by a string replace
                 // before use.
-                string u = ((DataTable)gridRemote.DataSource).Rows[gridRemote.SelectedRows[0].Index].ItemArray[2].ToString();
+                string u = ((DataRowView)gridRemote.SelectedRows[0].DataBoundItem).Row.ItemArray[2].ToString();
                 u = u.Replace(Module.String.Invoke(364), Module.String.Invoke(365));
                 System.Diagnostics.Process.Start(u);
             }
@@ -144,7 +145,7 @@ namespace Free_Screenshot_Tool
         {
             if (gridRemote.SelectedRows.Count > 0)
             {
-                string u = ((DataTable)gridRemote.DataSource).Rows[gridRemote.SelectedRows[0].Index].ItemArray[2].ToString();
+                string u = ((DataRowView)gridRemote.SelectedRows[0].DataBoundItem).Row.ItemArray[2].ToString();
                 u = u.Replace(Module.String.Invoke(366), Module.String.Invoke(367));
                 Clipboard.SetText(u);
             }
@@ -154,7 +155,7 @@ namespace Free_Screenshot_Tool
         {
             if (gridRemote.SelectedRows.Count > 0)
             {
-                string u = ((DataTable)gridRemote.DataSource).Rows[gridRemote.SelectedRows[0].Index].ItemArray[2].ToString();
+                string u = ((DataRowView)gridRemote.SelectedRows[0].DataBoundItem).Row.ItemArray[2].ToString();
                 u = u.Replace(Module.String.Invoke(368), Module.String.Invoke(369));
                 // Puts formatted text built from two suffixed forms of the URL on the clipboard,
                 // rather than the image itself.
@@ -181,7 +182,7 @@ namespace Free_Screenshot_Tool
         {
             if (gridRemote.SelectedRows.Count > 0)
             {
-                string u = ((DataTable)gridRemote.DataSource).Rows[gridRemote.SelectedRows[0].Index].ItemArray[2].ToString();
+                string u = ((DataRowView)gridRemote.SelectedRows[0].DataBoundItem).Row.ItemArray[2].ToString();
                 u = u.Replace(Module.String.Invoke(373), Module.String.Invoke(374));
                 System.Diagnostics.Process.Start(u);
             }
@@ -191,7 +192,7 @@ namespace Free_Screenshot_Tool
         {
             if (gridLocal.SelectedRows.Count > 0)
             {
-                string path = ((DataTable)gridLocal.DataSource).Rows[gridLocal.SelectedRows[0].Index].ItemArray[3].ToString();
+                string path = ((DataRowView)gridLocal.SelectedRows[0].DataBoundItem).Row.ItemArray[3].ToString();
                 if (System.IO.File.Exists(path))
                 {
                     System.Diagnostics.Process.Start(path);
