@@ -39,7 +39,7 @@ namespace Free_Screenshot_Tool
         public static extern IntPtr FindWindowByCaption(IntPtr zeroOnly, string lpWindowName);
 
         [DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
-        public static extern bool SetForegroundWindow(IntPtr hWnd, uint Msg);
+        public static extern bool SetForegroundWindow(IntPtr hWnd);
 
         [DllImport("user32.dll", EntryPoint = "GetWindowRect", SetLastError = true)]
         public static extern bool GetWindowRect(IntPtr hWnd, out RECT lpRect);

@@ -144,6 +144,7 @@ namespace Free_Screenshot_Tool
                                 Image newImage = waterMarker.CreateWatermark(tempFile, watermarkFile, options);
                                 snip = newImage;
                             }
+                            File.Delete(tempFile);
                         }
                         catch { }
                     }

@@ -200,11 +200,7 @@ namespace Free_Screenshot_Tool.Tests
                 settings.watermark_offsetX = 5;
                 settings.watermark_offsetY = 5;
                 settings.watermark_opacity = 100;
-                string[] before = Directory.GetFiles(Path.GetTempPath(), "*.png");
                 Bitmap snip = (Bitmap)Snip(Area);
-                // frmCopy leaves the crop it hands the watermarker in the temp folder.
-                foreach (string left in Directory.GetFiles(Path.GetTempPath(), "*.png").Except(before))
-                    if (left != mark && Image.FromStream(new MemoryStream(File.ReadAllBytes(left))).Size == Area.Size) File.Delete(left);
                 Assert.Equal(Area.Size, snip.Size);
                 Assert.Equal(Color.Black.ToArgb(), snip.GetPixel(70, 70).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), snip.GetPixel(60, 60).ToArgb());

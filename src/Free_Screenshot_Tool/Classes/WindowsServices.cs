@@ -24,7 +24,7 @@ namespace Free_Screenshot_Tool.Classes
         /// </summary>
         public static void StartService(string serviceName, int timeoutMilliseconds)
         {
-            ServiceController service = new ServiceController(serviceName);
+            using (ServiceController service = new ServiceController(serviceName))
             try
             {
                 TimeSpan timeout = TimeSpan.FromMilliseconds(timeoutMilliseconds);
@@ -39,7 +39,7 @@ namespace Free_Screenshot_Tool.Classes
 
         public static void StopService(string serviceName, int timeoutMilliseconds)
         {
-            ServiceController service = new ServiceController(serviceName);
+            using (ServiceController service = new ServiceController(serviceName))
             try
             {
                 TimeSpan timeout = TimeSpan.FromMilliseconds(timeoutMilliseconds);
@@ -58,7 +58,7 @@ namespace Free_Screenshot_Tool.Classes
         /// </summary>
         public static void RestartService(string serviceName, int timeoutMilliseconds)
         {
-            ServiceController service = new ServiceController(serviceName);
+            using (ServiceController service = new ServiceController(serviceName))
             try
             {
                 int millisec1 = Environment.TickCount;

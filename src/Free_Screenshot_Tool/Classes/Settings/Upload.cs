@@ -1033,6 +1033,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
                 Module.Settings.webRequestAdditionalParametersPath = txtAdditionalParamsFileAddress.Text;
                 Module.Settings.Save();
             }
+            dialog.Dispose();
         }
 
         /// <summary>
