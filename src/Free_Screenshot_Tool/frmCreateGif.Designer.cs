@@ -18,6 +18,10 @@ namespace Free_Screenshot_Tool
                 components.Dispose();
             }
             ProcessAddFrame.OnNewFrame -= ProcessAddFrame_OnNewFrame;
+            if (ProcessAddFrame.frm == this)
+            {
+                ProcessAddFrame.frm = null;
+            }
             base.Dispose(disposing);
         }
 

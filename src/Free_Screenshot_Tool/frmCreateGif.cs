@@ -490,7 +490,7 @@ namespace Free_Screenshot_Tool
 
     /// <summary>
     /// Static relay that passes frames from any thread to frm's UI thread; frm must be set, or
-    /// frames are dropped.
+    /// frames are dropped. A disposed form clears frm.
     /// </summary>
     public static class ProcessAddFrame
     {

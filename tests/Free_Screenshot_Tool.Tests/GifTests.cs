@@ -92,11 +92,14 @@ namespace Free_Screenshot_Tool.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "gif-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            frmCreateGif relayed = ProcessAddFrame.frm;
             var closed = new frmCreateGif(new Activatar.ProductLicense("test"));
+            ProcessAddFrame.frm = closed;
             closed.Show();
             closed.Close();
+            // The relay lets a closed maker go and drops frames, instead of invoking a destroyed form.
+            Assert.Null(ProcessAddFrame.frm);
             var form = new frmCreateGif(new Activatar.ProductLicense("test"));
-            frmCreateGif relayed = ProcessAddFrame.frm;
             try
             {
                 form.Show();
