@@ -443,27 +443,32 @@ namespace ScrollCapture
                     if(sfd.ShowDialog(this) == DialogResult.OK) {
                         var _path = sfd.FileName;
 
+                        Exception _error = null;
                         var _thread = new Thread(() => {
-                            //! serialize the settings
-                            _adjustments.Save(_path);
+                            try {
+                                //! serialize the settings
+                                _adjustments.Save(_path);
 
-                            //! move the temp directory to their locations
-                            foreach(var item in _captures) {
-                                var _tempDirectory = item.TempDirectory;
-                                var _tempPictureBox = _tempDirectory.Split(Path.DirectorySeparatorChar).Last();
+                                //! move the temp directory to their locations
+                                foreach(var item in _captures) {
+                                    var _tempDirectory = item.TempDirectory;
+                                    var _tempPictureBox = _tempDirectory.Split(Path.DirectorySeparatorChar).Last();
 
-                                // Target is "<project folder>/<project name>/<temp folder name>";
-                                // the move throws if that target already exists.
-                                Directory.Move(Singleton.Instance.TempDirectoryPath + Path.DirectorySeparatorChar + _tempPictureBox, Path.GetDirectoryName(_path) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(_path) + Path.DirectorySeparatorChar + _tempPictureBox);
+                                    // Target is "<project folder>/<project name>/<temp folder name>";
+                                    // the move throws if that target already exists.
+                                    Directory.Move(Singleton.Instance.TempDirectoryPath + Path.DirectorySeparatorChar + _tempPictureBox, Path.GetDirectoryName(_path) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(_path) + Path.DirectorySeparatorChar + _tempPictureBox);
+                                }
+                            }
+                            catch(Exception ex) {
+                                _error = ex;
                             }
                         });
 
                         _thread.Start();
-                        // Waits at most five seconds; the message below can appear before the move
-                        // has finished.
-                        _thread.Join(5000);
+                        // Waits for the move to finish, so the message tells whether it was stored.
+                        _thread.Join();
 
-                        var _result = MessageBox.Show("This project file has been stored at: " + _path);
+                        var _result = MessageBox.Show(_error == null ? "This project file has been stored at: " + _path : _error.Message);
                     }
                 }
             }

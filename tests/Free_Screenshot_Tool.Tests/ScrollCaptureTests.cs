@@ -126,9 +126,9 @@ namespace Free_Screenshot_Tool.Tests
             }
         }
 
-        // Clicks the editor's Export and answers, from a timer, the dialogs it opens under Mono: the
-        // choice in the Export dialog, the file name in the save dialog; gives the message box's text.
-        private static string Export(CaptureEditorForm editor, string choice, string file) {
+        // Clicks the editor's Export (or the named button) and answers, from a timer, the dialogs it opens
+        // under Mono: the choice in the Export dialog, the file name in the save dialog; gives the message box's text.
+        private static string Export(CaptureEditorForm editor, string choice, string file, string button = "btnExport") {
             string message = null;
             using(var timer = new Timer { Interval = 100 }) {
                 timer.Tick += (s, e) => {
@@ -146,7 +146,7 @@ namespace Free_Screenshot_Tool.Tests
                     }
                 };
                 timer.Start();
-                Find<Button>(editor, "btnExport").PerformClick();
+                Find<Button>(editor, button).PerformClick();
             }
             return message;
         }
@@ -174,6 +174,25 @@ namespace Free_Screenshot_Tool.Tests
                 Free_Screenshot_Tool.Properties.Settings.Default.imgurApplicationID = id;
                 File.Delete(file);
                 captures.ForEach(x => Directory.Delete(x.TempDirectory, true));
+            }
+        }
+
+        [Fact]
+        public void Save_MovesTheCapturesBesideTheProject_AndASecondSaveSaysItFailed() {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            var captures = new List<CapturedBitmap> { CaptureController.Keep(Filled(Color.Red, 10, 20)), CaptureController.Keep(Filled(Color.Blue, 10, 20)) };
+            try {
+                using(var editor = new CaptureEditorForm(captures, Adjustments(captures, 0, 0), new ProductLicense("test"))) {
+                    editor.Show();
+                    Assert.Contains("stored at", Export(editor, null, Path.Combine(folder, "page.frsn"), "btnSave"));
+                    Assert.True(captures.All(x => Directory.Exists(Path.Combine(folder, "page", Path.GetFileName(x.TempDirectory)))));
+                    // the first save took the captures from the temp folder: the second cannot move them
+                    Assert.DoesNotContain("stored at", Export(editor, null, Path.Combine(folder, "again.frsn"), "btnSave"));
+                    Assert.True(editor.Visible);
+                }
+            }
+            finally {
+                Directory.Delete(folder, true);
             }
         }
 
