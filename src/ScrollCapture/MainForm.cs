@@ -110,9 +110,9 @@ namespace ScrollCapture
                     btnSelectWindow.Enabled = false;
 
                     var _scrollingCanceled = false;
-                    // The end-of-scroll question is set through the callback; a No answer marks
-                    // the run as canceled.
-                    _result = await Task.Run(() => CaptureController.ScrollAndCapture(window, region, scrollAmount, pauseBetweenScrolls, smartStitch, OnCaptureProgress, () => _scrollingCanceled = ConfirmScrollEnded()));
+                    // The end-of-scroll question is set through the callback and asked on this
+                    // form's thread; a No answer marks the run as canceled.
+                    _result = await Task.Run(() => CaptureController.ScrollAndCapture(window, region, scrollAmount, pauseBetweenScrolls, smartStitch, OnCaptureProgress, () => _scrollingCanceled = (bool)Invoke(new Func<bool>(ConfirmScrollEnded))));
 
                     if(_scrollingCanceled)
                         return;

@@ -85,6 +85,34 @@ namespace Free_Screenshot_Tool.Tests
         }
 
         [Fact]
+        public void ScrollCapture_AsksTheEndOnTheFormsThread_AndANoGivesTheFormBack() {
+            using(var main = new MainForm(new ProductLicense("test")))
+            using(var timer = new Timer { Interval = 100 }) {
+                main.Show();
+                bool? onFormsThread = null;
+                timer.Tick += (s, e) => {
+                    var confirm = Application.OpenForms.OfType<ConfirmScrollEndForm>().FirstOrDefault(x => x.Visible);
+                    if(confirm != null && onFormsThread == null) {
+                        onFormsThread = !confirm.InvokeRequired;
+                        confirm.BeginInvoke(new Action(() => Find<Button>(confirm, "btnNo").PerformClick()));
+                    }
+                };
+                timer.Start();
+                // Mono posts every forms context's work to the thread that made the first one: the run
+                // goes on from the pool instead
+                var context = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                typeof(MainForm).GetMethod("ScrollAndCapture", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { new CaptureWindow(IntPtr.Zero, "Selected Area"), new Rectangle(0, 0, 40, 30), 3f, 0, false });
+                var button = Find<Button>(main, "btnSelectWindow");
+                for(var end = DateTime.Now.AddSeconds(10); !(button.Enabled && main.Enabled) && DateTime.Now < end; System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+                Assert.True(onFormsThread);
+                Assert.True(button.Enabled && main.Enabled);
+            }
+        }
+
+        [Fact]
         public void GetFinalCapture_StacksTheCapturesByOffsetsAndSpacing() {
             var captures = new List<CapturedBitmap> { CaptureController.Keep(Filled(Color.Red, 10, 20)), CaptureController.Keep(Filled(Color.Blue, 8, 20)) };
             try {
