@@ -59,33 +59,34 @@ namespace ScrollCapture
                             ? ScreenGrab.CaptureDesktop()
                             : ScreenGrab.CaptureWindow(_selectorForm.SelectedWindow.Handle, _selectorForm.SelectedRegion);
 
-                        var _captureForm = new CaptureForm(_image);
+                        using(_image)
+                        using(var _captureForm = new CaptureForm(_image)) {
+                            if(_captureForm.ShowDialog() == DialogResult.OK) {
+                                var _scrollAmount = (float)_captureForm.numScrollAmount.Value;
+                                // Pause comes from this form's own control; licensed users get the capture
+                                // form's track bar values instead.
+                                var _pauseBetweenScrolls = (int)nudPause.Value;
 
-                        if(_captureForm.ShowDialog() == DialogResult.OK) {
-                            var _scrollAmount = (float)_captureForm.numScrollAmount.Value;
-                            // Pause comes from this form's own control; licensed users get the capture
-                            // form's track bar values instead.
-                            var _pauseBetweenScrolls = (int)nudPause.Value;
+                                if(!license.IsLicensed) {
+                                    _scrollAmount = (float)_captureForm.numScrollAmount.Value;
+                                    _pauseBetweenScrolls = (int)nudPause.Value;
+                                } else {
+                                    // Each track bar step is half a scroll unit, for example 6 gives 3.
+                                    _scrollAmount = _captureForm.trkScrollAmount.Value * 0.5f;
+                                    _pauseBetweenScrolls = _captureForm.trkPause.Value;
+                                }
 
-                            if(!license.IsLicensed) {
-                                _scrollAmount = (float)_captureForm.numScrollAmount.Value;
-                                _pauseBetweenScrolls = (int)nudPause.Value;
-                            } else {
-                                // Each track bar step is half a scroll unit, for example 6 gives 3.
-                                _scrollAmount = _captureForm.trkScrollAmount.Value * 0.5f;
-                                _pauseBetweenScrolls = _captureForm.trkPause.Value;
+                                // destroy the screenshot
+                                _image.Dispose();
+
+                                // you are capturing
+                                ScrollAndCapture(
+                                    _selectorForm.SelectedWindow,
+                                    _selectorForm.SelectedRegion,
+                                    _scrollAmount,
+                                    _pauseBetweenScrolls,
+                                    chkSmartStitch.Checked);
                             }
-
-                            // destroy the screenshot
-                            _image.Dispose();
-
-                            // you are capturing
-                            ScrollAndCapture(
-                                _selectorForm.SelectedWindow,
-                                _selectorForm.SelectedRegion,
-                                _scrollAmount,
-                                _pauseBetweenScrolls,
-                                chkSmartStitch.Checked);
                         }
                     }
                 }
