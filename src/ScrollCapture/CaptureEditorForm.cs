@@ -355,14 +355,14 @@ namespace ScrollCapture
                                             btnExport.Enabled = false;
                                         }));
 
-                                        using(var sfd = new SaveFileDialog()) {
-                                            sfd.Filter = "PNG Files (*.png)|*.png|JP2 Files (*.jp2)|*.jp2|JPG Files (*.jpg)|*.jpg|GIF Files (*.gif)|*.gif|TIFF Files (*.tiff)|*.tiff|TGA Files |*.tga|BMP Files (*.bmp)|*.bmp|PAM Files (*.pam)|*.pam|PBM Files (*.pbm)|*.pbm|PGM Files (*.pgm)|*.pgm|PPM Files (*.ppm)|*.ppm";
+                                        var sfd = new SaveFileDialog();
+                                        sfd.Filter = "PNG Files (*.png)|*.png|JP2 Files (*.jp2)|*.jp2|JPG Files (*.jpg)|*.jpg|GIF Files (*.gif)|*.gif|TIFF Files (*.tiff)|*.tiff|TGA Files |*.tga|BMP Files (*.bmp)|*.bmp|PAM Files (*.pam)|*.pam|PBM Files (*.pbm)|*.pbm|PGM Files (*.pgm)|*.pgm|PPM Files (*.ppm)|*.ppm";
 
-                                            if(sfd.ShowDialog(this) == DialogResult.OK) {
-                                                filePath = sfd.FileName;
-                                                capture.Save(filePath);
-                                            }
+                                        if(sfd.ShowDialog(this) == DialogResult.OK) {
+                                            filePath = sfd.FileName;
+                                            capture.Save(filePath);
                                         }
+                                        sfd.Dispose();
 
                                         btnExport.Invoke(new Action(() => {
                                             btnExport.Enabled = true;

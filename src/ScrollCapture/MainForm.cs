@@ -52,44 +52,48 @@ namespace ScrollCapture
         private void btnSelectWindow_Click(object sender, EventArgs e) {
             try {
                 var _desktopRegion = new CaptureWindow(IntPtr.Zero, "Selected Area");
-                using(var _selectorForm = new WindowSelectionForm()) {
-                    if(_selectorForm.ShowDialog() == DialogResult.OK) {
-                        // get the screen shot
-                        var _image = _selectorForm.SelectedWindow == _desktopRegion
-                            ? ScreenGrab.CaptureDesktop()
-                            : ScreenGrab.CaptureWindow(_selectorForm.SelectedWindow.Handle, _selectorForm.SelectedRegion);
+                var _selectorForm = new WindowSelectionForm();
 
-                        using(_image)
-                        using(var _captureForm = new CaptureForm(_image)) {
-                            if(_captureForm.ShowDialog() == DialogResult.OK) {
-                                var _scrollAmount = (float)_captureForm.numScrollAmount.Value;
-                                // Pause comes from this form's own control; licensed users get the capture
-                                // form's track bar values instead.
-                                var _pauseBetweenScrolls = (int)nudPause.Value;
+                if(_selectorForm.ShowDialog() == DialogResult.OK) {
+                    // get the screen shot
+                    var _image = _selectorForm.SelectedWindow == _desktopRegion
+                        ? ScreenGrab.CaptureDesktop()
+                        : ScreenGrab.CaptureWindow(_selectorForm.SelectedWindow.Handle, _selectorForm.SelectedRegion);
 
-                                if(!license.IsLicensed) {
-                                    _scrollAmount = (float)_captureForm.numScrollAmount.Value;
-                                    _pauseBetweenScrolls = (int)nudPause.Value;
-                                } else {
-                                    // Each track bar step is half a scroll unit, for example 6 gives 3.
-                                    _scrollAmount = _captureForm.trkScrollAmount.Value * 0.5f;
-                                    _pauseBetweenScrolls = _captureForm.trkPause.Value;
-                                }
+                    var _captureForm = new CaptureForm(_image);
 
-                                // destroy the screenshot
-                                _image.Dispose();
+                    if(_captureForm.ShowDialog() == DialogResult.OK) {
+                        var _scrollAmount = (float)_captureForm.numScrollAmount.Value;
+                        // Pause comes from this form's own control; licensed users get the capture
+                        // form's track bar values instead.
+                        var _pauseBetweenScrolls = (int)nudPause.Value;
 
-                                // you are capturing
-                                ScrollAndCapture(
-                                    _selectorForm.SelectedWindow,
-                                    _selectorForm.SelectedRegion,
-                                    _scrollAmount,
-                                    _pauseBetweenScrolls,
-                                    chkSmartStitch.Checked);
-                            }
+                        if(!license.IsLicensed) {
+                            _scrollAmount = (float)_captureForm.numScrollAmount.Value;
+                            _pauseBetweenScrolls = (int)nudPause.Value;
+                        } else {
+                            // Each track bar step is half a scroll unit, for example 6 gives 3.
+                            _scrollAmount = _captureForm.trkScrollAmount.Value * 0.5f;
+                            _pauseBetweenScrolls = _captureForm.trkPause.Value;
                         }
+
+                        // destroy the screenshot
+                        _image.Dispose();
+
+                        // you are capturing
+                        ScrollAndCapture(
+                            _selectorForm.SelectedWindow,
+                            _selectorForm.SelectedRegion,
+                            _scrollAmount,
+                            _pauseBetweenScrolls,
+                            chkSmartStitch.Checked);
                     }
+
+                    // the capture form and its screenshot are done with, also when canceled
+                    _captureForm.Dispose();
+                    _image.Dispose();
                 }
+                _selectorForm.Dispose();
             }
             catch {
                 throw;
