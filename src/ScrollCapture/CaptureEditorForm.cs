@@ -82,7 +82,7 @@ namespace ScrollCapture
 
         #endregion
 
-        #region Costructor
+        #region Constructor
 
         /// <summary>
         /// Editor over a fresh capture run; the list must hold at least one capture because drag
@@ -325,14 +325,12 @@ namespace ScrollCapture
                         case 0:
                             using(var capture = this.GetFinalCapture()) {
                                 if(capture != null) {
-                                    long size;
                                     string imageUrl, deleteHash;
 
                                     using(var stream = new MemoryStream()) {
                                         // Saving in the bitmap's own raw format keeps the uploaded
                                         // bytes in that format.
                                         capture.Save(stream, capture.RawFormat);
-                                        size = stream.Length;
                                         // Rewinds the stream so the uploader reads from the first
                                         // byte.
                                         stream.Seek(0, SeekOrigin.Begin);
@@ -376,12 +374,10 @@ namespace ScrollCapture
                         case 2:
                             using(var capture = this.GetFinalCapture()) {
                                 if(capture != null) {
-                                    long size;
                                     string url;
 
                                     using(var stream = new MemoryStream()) {
                                         capture.Save(stream, capture.RawFormat);
-                                        size = stream.Length;
                                         stream.Seek(0, SeekOrigin.Begin);
 
                                         Singleton.Instance.GoogleUploader.Upload(stream, filenameFormat, true, 0, out url);
@@ -392,12 +388,10 @@ namespace ScrollCapture
                         case 3:
                             using(var capture = this.GetFinalCapture()) {
                                 if(capture != null) {
-                                    long size;
                                     string url, deleteUrl;
 
                                     using(var stream = new MemoryStream()) {
                                         capture.Save(stream, capture.RawFormat);
-                                        size = stream.Length;
                                         stream.Seek(0, SeekOrigin.Begin);
 
                                         Singleton.Instance.DropboxUploader.Upload(filenameFormat, stream, out url, out deleteUrl);
@@ -408,12 +402,10 @@ namespace ScrollCapture
                         case 4:
                             using(var capture = this.GetFinalCapture()) {
                                 if(capture != null) {
-                                    long size;
                                     string url;
 
                                     using(var stream = new MemoryStream()) {
                                         capture.Save(stream, capture.RawFormat);
-                                        size = stream.Length;
                                         stream.Seek(0, SeekOrigin.Begin);
 
                                         Singleton.Instance.AWSS3Uploader.Upload(stream, filenameFormat, out url);
@@ -437,9 +429,8 @@ namespace ScrollCapture
         /// </summary>
         private void btnSave_Click(object sender, System.EventArgs e) {
             try {
-                string filter = "Free Screenshot Tool Project (*.frsn)|*.frsn";
                 using(var sfd = new SaveFileDialog()) {
-                    sfd.Filter = filter;
+                    sfd.Filter = "Free Screenshot Tool Project (*.frsn)|*.frsn";
 
                     if(sfd.ShowDialog(this) == DialogResult.OK) {
                         var _path = sfd.FileName;
@@ -453,11 +444,11 @@ namespace ScrollCapture
                                 //! move the temp directory to their locations
                                 foreach(var item in _captures) {
                                     var _tempDirectory = item.TempDirectory;
-                                    var _tempPictureBox = _tempDirectory.Split(Path.DirectorySeparatorChar).Last();
+                                    var _tempFolderName = _tempDirectory.Split(Path.DirectorySeparatorChar).Last();
 
                                     // Target is "<project folder>/<project name>/<temp folder name>";
                                     // the move throws if that target already exists.
-                                    Directory.Move(Singleton.Instance.TempDirectoryPath + Path.DirectorySeparatorChar + _tempPictureBox, Path.GetDirectoryName(_path) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(_path) + Path.DirectorySeparatorChar + _tempPictureBox);
+                                    Directory.Move(Singleton.Instance.TempDirectoryPath + Path.DirectorySeparatorChar + _tempFolderName, Path.GetDirectoryName(_path) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(_path) + Path.DirectorySeparatorChar + _tempFolderName);
                                 }
                             }
                             catch(Exception ex) {
@@ -469,7 +460,7 @@ namespace ScrollCapture
                         // Waits for the move to finish, so the message tells whether it was stored.
                         _thread.Join();
 
-                        var _result = MessageBox.Show(_error == null ? "This project file has been stored at: " + _path : _error.Message);
+                        MessageBox.Show(_error == null ? "This project file has been stored at: " + _path : _error.Message);
                     }
                 }
             }
