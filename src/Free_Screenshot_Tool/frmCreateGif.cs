@@ -81,7 +81,7 @@ namespace Free_Screenshot_Tool
                     box.BackgroundImageLayout = ImageLayout.Zoom;
                     box.SizeMode = PictureBoxSizeMode.Zoom;
                     // Selection follows mouse hover, not a click.
-                    box.MouseHover += Box_Click;
+                    box.MouseHover += Box_MouseHover;
                     box.Margin = new Padding(20, 12, 10, 12);
 
                     if (box.InvokeRequired)
@@ -124,7 +124,7 @@ namespace Free_Screenshot_Tool
             }
         }
 
-        private void Box_Click(object sender, EventArgs e)
+        private void Box_MouseHover(object sender, EventArgs e)
         {
             PictureBox tmp = (PictureBox)sender;
             if (selected != null)
@@ -403,7 +403,7 @@ namespace Free_Screenshot_Tool
                     newId = 0;
                 }
                 gifs.Controls.SetChildIndex(selected, newId);
-                string image = (string)images[id];
+                string image = images[id];
                 images.RemoveAt(id);
                 images.Insert(newId, image);
             }
@@ -425,7 +425,7 @@ namespace Free_Screenshot_Tool
                     newId = images.Count - 1;
                 }
                 gifs.Controls.SetChildIndex(selected, newId);
-                string image = (string)images[id];
+                string image = images[id];
                 images.RemoveAt(id);
                 images.Insert(newId, image);
             }
