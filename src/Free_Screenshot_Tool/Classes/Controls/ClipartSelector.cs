@@ -137,7 +137,7 @@ namespace Free_Screenshot_Tool.Classes.Controls
                 // as caption, so the window can be dragged by it.
                 if (TitleRectangle.Contains(pos))
                 {
-                    m.Result = (IntPtr)2; /* HTCAPTION */
+                    m.Result = (IntPtr)frmSettings.HT_CAPTION;
                     return;
                 }
                 base.WndProc(ref m);
@@ -237,16 +237,16 @@ namespace Free_Screenshot_Tool.Classes.Controls
             if (types.SelectedIndex != -1 && loaded == true)
             {
                 string currentFolder = "";
-                string three = main.configini.IniReadValue("Save", "localClipartLocation");
+                string clipartLocation = main.configini.IniReadValue("Save", "localClipartLocation");
                 // An empty configured location falls back to the install folder plus the selected
                 // type name. Otherwise the type name is appended as a subfolder.
-                if (three == "")
+                if (clipartLocation == "")
                 {
                     currentFolder = @"C:\Program Files\Free_Screenshot_Tool\" + types.Text;
                 }
                 else
                 {
-                    currentFolder = System.IO.Path.Combine(three, types.Text);
+                    currentFolder = System.IO.Path.Combine(clipartLocation, types.Text);
                 }
                 // Only the chosen folder is searched, not its subfolders. A missing folder throws
                 // out of this handler.
