@@ -66,7 +66,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         private Panel panel2;
         private Panel panel3;
         private Button btnAccountLogin;
-        private Button btnAaccountCreate;
+        private Button btnAccountCreate;
         private TextBox txtAccountEmail;
         private Messir.Windows.Forms.TabStrip tabStrip2;
         private ToolStripButton toolStripButton1;
@@ -198,7 +198,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         private ToggleSwitch chkGoogleDriveUpload;
         private ToggleSwitch chkS3Upload;
         private Button btnCreateBucket;
-        private ToggleSwitch ftpChkUploadeToFTP;
+        private ToggleSwitch ftpChkUploadToFTP;
         private ToggleSwitch chkUploadWebRequest;
         private Button button2;
         private Label label29;
@@ -242,7 +242,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// Filling the controls from saved settings happens inside the loaded window, so their
         /// change handlers skip saving.
         /// </summary>
-        private void General_Load(object sender, EventArgs e)
+        private void Upload_Load(object sender, EventArgs e)
         {
             loaded = true;
 
@@ -317,7 +317,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
             txtS3Bucket.Text = Module.Settings.s3_bucket;
             //Ftp
             ftpUpload = Module.Settings.ftpUpload;
-            ftpChkUploadeToFTP.Checked = ftpUpload;
+            ftpChkUploadToFTP.Checked = ftpUpload;
             ftpTxtAddress.Text = Module.Settings.ftpAddress;
             ftpTxtUsername.Text = Module.Settings.ftpUsername;
             // Same NetworkCredential conversion as the Google Drive secret, for the FTP password.
@@ -428,7 +428,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         }
 
         /// <summary>
-        /// Opens the Settings page (tabPage6). General_Load calls it with null arguments, which it
+        /// Opens the Settings page (tabPage6). Upload_Load calls it with null arguments, which it
         /// never reads.
         /// </summary>
         private void toolStripButton8_Click(object sender, EventArgs e)
@@ -639,7 +639,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// Opens the account sign-up page in the browser. The address is built from the site base
         /// URL followed by the create-account path.
         /// </summary>
-        private void btnAaccountCreate_Click(object sender, EventArgs e)
+        private void btnAccountCreate_Click(object sender, EventArgs e)
         {
             Module.Custom.LaunchUrl(Bin.Config.WebURL + Module.Strings.webSite_createNew);
         }
@@ -839,11 +839,11 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// <summary>
         /// Saves the FTP toggle and sends it as an "Ftp" event.
         /// </summary>
-        private void ftpChkUploadeToFTP_CheckedChanged(object sender, EventArgs e)
+        private void ftpChkUploadToFTP_CheckedChanged(object sender, EventArgs e)
         {
             if (loaded == true) return;
 
-            if (ftpChkUploadeToFTP.Checked)
+            if (ftpChkUploadToFTP.Checked)
                 ftpUpload = true;
             else
                 ftpUpload = false;
@@ -1024,9 +1024,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                string filepath = dialog.FileName;
-
-                txtAdditionalParamsFileAddress.Text = filepath;
+                txtAdditionalParamsFileAddress.Text = dialog.FileName;
 
 
 
