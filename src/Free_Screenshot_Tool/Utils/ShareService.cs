@@ -137,7 +137,7 @@ namespace Free_Screenshot_Tool.Utils
         /// <summary>
         /// The service string is passed through unchecked to choose the search provider.
         /// </summary>
-        public async Task<Dictionary<bool, string>> SearcbByImage(string filePath, string service)
+        public async Task<Dictionary<bool, string>> SearchByImage(string filePath, string service)
         {
             var result = new Dictionary<bool, string>();
             try

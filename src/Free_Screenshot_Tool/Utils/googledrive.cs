@@ -25,7 +25,7 @@ namespace Free_Screenshot_Tool.Utils
                 // which may differ from the executable's folder.
                 using (var stream = new FileStream(Path.Combine(Directory.GetCurrentDirectory() + @"\Drive", "credentials.json"), FileMode.Open, FileAccess.Read))
                 {
-                    string credPath = Directory.GetCurrentDirectory() + @"\Drive"; ;
+                    string credPath = Directory.GetCurrentDirectory() + @"\Drive";
                     UserCredential credential = await GoogleWebAuthorizationBroker.AuthorizeAsync(
                         GoogleClientSecrets.Load(stream).Secrets,
                         new[] { DriveService.Scope.Drive },
@@ -62,8 +62,7 @@ namespace Free_Screenshot_Tool.Utils
 
                     var file = new Google.Apis.Drive.v3.Data.File(); //file metadate
                     // A random name avoids clashes between uploads of files with the same name.
-                    var strName = ScreenshotHandler.GetRandomString() + Path.GetExtension(filePath);
-                    file.Name = strName;
+                    file.Name = ScreenshotHandler.GetRandomString() + Path.GetExtension(filePath);
                     if (fuid != "")
                     {
                         file.Parents = new List<string> { fuid }; //corresponsding folderId for upload
