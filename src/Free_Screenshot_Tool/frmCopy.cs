@@ -141,8 +141,7 @@ namespace Free_Screenshot_Tool
                                 options.DisplayBackground = global::Free_Screenshot_Tool.Properties.Settings.Default.watermark_background;
 
                                 Watermarker waterMarker = new Watermarker();
-                                Image newImage = waterMarker.CreateWatermark(tempFile, watermarkFile, options);
-                                snip = newImage;
+                                snip = waterMarker.CreateWatermark(tempFile, watermarkFile, options);
                             }
                             File.Delete(tempFile);
                         }
@@ -155,12 +154,12 @@ namespace Free_Screenshot_Tool
                     Clipboard.SetImage(snip);
                 }
                 // The form only does work in its constructor and closes as soon as it is shown.
-                Shown += MyForm_CloseOnStart;
+                Shown += frmCopy_Shown;
             }
             catch (Exception) { }
         }
 
-        private void MyForm_CloseOnStart(object sender, EventArgs e)
+        private void frmCopy_Shown(object sender, EventArgs e)
         {
             Close();
         }
