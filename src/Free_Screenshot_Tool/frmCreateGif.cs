@@ -496,17 +496,17 @@ namespace Free_Screenshot_Tool
     {
         public static frmCreateGif frm;
 
-        static frmCreateGif.AddFrame frmAddFrame;
+        static frmCreateGif.AddFrame OnNewFrameEvent;
 
         public static event frmCreateGif.AddFrame OnNewFrame
         {
             add
             {
-                frmAddFrame += value;
+                OnNewFrameEvent += value;
             }
             remove
             {
-                frmAddFrame -= value;
+                OnNewFrameEvent -= value;
             }
         }
 
@@ -535,7 +535,7 @@ namespace Free_Screenshot_Tool
                 }
                 else
                 {
-                    ProcessAddFrame.frmAddFrame?.Invoke(image);
+                    ProcessAddFrame.OnNewFrameEvent?.Invoke(image);
                 }
             }
         }

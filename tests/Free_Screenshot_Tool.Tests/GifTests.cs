@@ -118,7 +118,7 @@ namespace Free_Screenshot_Tool.Tests
                 }
                 AssertInStep(form, 11, 12, 13, 14);
                 // A closed maker takes no more frames.
-                var relay = (Delegate)typeof(ProcessAddFrame).GetField("frmAddFrame", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                var relay = (Delegate)typeof(ProcessAddFrame).GetField("OnNewFrameEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 Assert.DoesNotContain(closed, relay.GetInvocationList().Select(d => d.Target));
                 foreach (string n in new[] { "btnDelete", "btnMoveLeft", "btnMoveRight", "btnUpload", "btnSaveCopy", "btnSave" })
                     Assert.True(button(n).Enabled, n);
