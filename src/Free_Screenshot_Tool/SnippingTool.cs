@@ -56,7 +56,7 @@ namespace Free_Screenshot_Tool
         /// <summary>The next drag (or click) places this clipart.</summary>
         public void setClipart(string path)
         {
-            setClipart(Classes.GifDecoder.GifToGmi(path));
+            setClipart(Classes.GifDecoder.GifToImage(path));
         }
 
         public void setClipart(Image image)

@@ -9,7 +9,7 @@ namespace Free_Screenshot_Tool.Classes
         /// Reads a clipart file (GIF, PNG or JPEG) into a bitmap held in memory, so the file is not
         /// kept open; of an animated GIF, the first frame.
         /// </summary>
-        public static Image GifToGmi(string path)
+        public static Image GifToImage(string path)
         {
             using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(path)))
             using (Image image = Image.FromStream(stream))

@@ -77,7 +77,7 @@ namespace Free_Screenshot_Tool.Classes.Controls
             {
                 try
                 {
-                    System.Drawing.Image img = Classes.GifDecoder.GifToGmi(item.Item);
+                    System.Drawing.Image img = Classes.GifDecoder.GifToImage(item.Item);
                     Invoke((MethodInvoker)(() => clipartImages.Items.Add(item.Item, img)));
                 }
                 catch
