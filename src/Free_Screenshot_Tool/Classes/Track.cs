@@ -48,7 +48,6 @@ namespace Free_Screenshot_Tool.Classes
                     {
                         if (factory != null)
                         {
-                            MeasurementProtocolServiceClient client = factory.CreateClient(Track.clientGuid);
                             Track.PageActionHolder task = new PageActionHolder();
                             task.page = page;
                             // The send runs on a thread-pool task, so the caller never waits on
