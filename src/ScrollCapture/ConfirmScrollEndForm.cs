@@ -22,7 +22,7 @@ namespace ScrollCapture
         public ConfirmScrollEndForm(int autoCloseAfterSeconds = 5) {
             this.AutoScaleMode = AutoScaleMode.None;
             // A fixed pixel font with scaling off keeps the layout the same at any screen DPI.
-            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, 0);
 
             if(autoCloseAfterSeconds <= 0)
                 throw new ArgumentOutOfRangeException("autoCloseAfterSeconds", "must be greater than 0");
