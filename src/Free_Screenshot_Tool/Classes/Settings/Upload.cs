@@ -20,10 +20,10 @@ namespace Free_Screenshot_Tool.Classes.Settings
         #region Variables
 
         /// <summary>
-        /// While loaded is true the change handlers that check it return early, so filling the
+        /// While loading is true the change handlers that check it return early, so filling the
         /// controls from saved settings neither writes those values back nor sends usage events.
         /// </summary>
-        bool loaded = false,
+        bool loading = false,
              loggedIn = false,
              dropboxUpload = false,
              googledriveUpload = false,
@@ -239,29 +239,29 @@ namespace Free_Screenshot_Tool.Classes.Settings
         #endregion
 
         /// <summary>
-        /// Filling the controls from saved settings happens inside the loaded window, so their
+        /// Filling the controls from saved settings happens inside the loading window, so their
         /// change handlers skip saving.
         /// </summary>
         private void Upload_Load(object sender, EventArgs e)
         {
-            loaded = true;
+            loading = true;
 
             loadSettings();
 
-            // This opens the Settings page on every load. That handler does not check loaded, so
+            // This opens the Settings page on every load. That handler does not check loading, so
             // it saves uploaders_active as settings and may send a "Settings" event each time the
             // panel opens.
             toolStripButton8_Click(null,null);
 
             // From here on, user edits to the controls are saved at once.
-            loaded = false;
+            loading = false;
             activate();
         }
 
         #region Util
 
         /// <summary>
-        /// Copies every uploader setting into its control. It must run while loaded is true,
+        /// Copies every uploader setting into its control. It must run while loading is true,
         /// because each assignment to Checked or Text raises that control's change handler.
         /// </summary>
         private void loadSettings()
@@ -331,7 +331,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
             txtWebRequestFinalUrl.Text = Module.Settings.webRequestCopyUrl;
 
             // The parameters-file panel is only visible when additional parameters are turned on.
-            // Setting toggleSwitch1 also raises its handler, which does not check loaded and sets
+            // Setting toggleSwitch1 also raises its handler, which does not check loading and sets
             // the same visibility again.
             panel61.Visible = Module.Settings.webRequestUseAdditionalParameters;
             toggleSwitch1.Checked = Module.Settings.webRequestUseAdditionalParameters;
@@ -650,7 +650,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// </summary>
         private void chkDropboxUpload_CheckedChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
 
             if (chkDropboxUpload.Checked)
                 dropboxUpload = true;
@@ -670,7 +670,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
         /// <summary>
         /// Saves the access token on every keystroke. Unlike the other text handlers it has no
-        /// loaded check, and loadSettings never fills this box.
+        /// loading check, and loadSettings never fills this box.
         /// </summary>
         private void txtDropboxAccessToken_TextChanged(object sender, EventArgs e)
         {
@@ -683,14 +683,14 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// </summary>
         private void txtDropboxFolder_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.dropboxUploadFolder = txtDropboxFolder.Text;
             Module.Settings.Save();
         }
 
         private void chkGoogleDriveUpload_CheckedChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
 
             if (chkGoogleDriveUpload.Checked)
                 googledriveUpload = true;
@@ -738,7 +738,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
         private void txtGoogleDriveFolder_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.googleDriveUploadFolder = txtGoogleDriveFolder.Text;
             Module.Settings.Save();
         }
@@ -787,7 +787,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// </summary>
         private void chkS3Upload_CheckedChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
 
             if (chkS3Upload.Checked)
                 s3Upload = true;
@@ -812,21 +812,21 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
         private void txtS3AccessKey_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.s3_access = txtS3AccessKey.Text;
             Module.Settings.Save();
         }
 
         private void txtS3SecretKey_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.s3_secret = txtS3SecretKey.Text;
             Module.Settings.Save();
         }
 
         private void txtS3Bucket_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.s3_bucket = txtS3Bucket.Text;
             Module.Settings.Save();
         }
@@ -841,7 +841,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// </summary>
         private void ftpChkUploadToFTP_CheckedChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
 
             if (ftpChkUploadToFTP.Checked)
                 ftpUpload = true;
@@ -864,28 +864,28 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// </summary>
         private void ftpTxtAddress_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.ftpAddress =  ((TextBox) sender).Text;
             Module.Settings.Save();
         }
 
         private void ftpTxtUsername_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.ftpUsername = ((TextBox) sender).Text;
             Module.Settings.Save();
         }
 
         private void ftpTxtPassword_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.ftpPassword = ((TextBox)sender).Text;
             Module.Settings.Save();
         }
 
         private void ftpTxtFinalUrl_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.ftpCopyUrl = ((TextBox)sender).Text;
             Module.Settings.Save();
         }
@@ -895,7 +895,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// </summary>
         private void chkUploadWebRequest_CheckedChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
 
             if (chkUploadWebRequest.Checked)
                 webrequestUpload = true;
@@ -918,7 +918,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// </summary>
         private void txtWebRequestAddress_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.webRequestAddress = ((TextBox) sender).Text;
             Module.Settings.Save();
         }
@@ -928,14 +928,14 @@ namespace Free_Screenshot_Tool.Classes.Settings
         /// </summary>
         private void txtWebRequestPostName_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.webRequestPostName = ((TextBox)sender).Text;
             Module.Settings.Save();
         }
 
         private void txtWebRequestFinalUrl_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.webRequestCopyUrl = ((TextBox)sender).Text;
             Module.Settings.Save();
         }
@@ -1063,14 +1063,14 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
         private void txtImgurApplicationID_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.imgurApplicationID = txtImgurApplicationID.Text;
             Module.Settings.Save();
         }
 
         /// <summary>
         /// This runs on every change of the Imgur toggle, including the assignment in loadSettings,
-        /// because it has no loaded check.
+        /// because it has no loading check.
         /// </summary>
         private void chkImgurUpload_CheckedChanged(object sender, EventArgs e)
         {
@@ -1095,7 +1095,7 @@ namespace Free_Screenshot_Tool.Classes.Settings
 
         private void txtImgurClientSecret_TextChanged(object sender, EventArgs e)
         {
-            if (loaded == true) return;
+            if (loading == true) return;
             Module.Settings.imgurClientSecret = txtImgurClientSecret.Text;
             Module.Settings.Save();
         }
